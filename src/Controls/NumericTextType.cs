@@ -1,0 +1,11 @@
+namespace BridgeTest.Controls
+{
+    /// <summary>
+    /// The kind of number a numeric text box accepts.
+    /// </summary>
+    public enum NumericTextType
+    {
+        Integer,
+        Double,
+    }
+}
