@@ -36,8 +36,8 @@ namespace BridgeTest
             if (!File.Exists(configFilePath))
             {
                 // The folder may not exist on first run, and Save needs it. CreateDirectory does
-                // nothing if the folder is already there.
-                Directory.CreateDirectory(KnownFolders.UserAppDataPath);
+                // nothing if the folder is already there. It is the lowercased path's own folder.
+                Directory.CreateDirectory(Path.GetDirectoryName(configFilePath));
                 var settings = new ConfigurationSettings { FileName = configFilePath };
                 settings.Save();
             }

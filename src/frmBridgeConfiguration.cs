@@ -3,17 +3,17 @@ using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
 using BridgeTest.Controls;
-using Zygo.Metrology.Can.ZygoCan.Bridge;
+using Ellalin.Metrology.Can.EllalinCan.Bridge;
 
 namespace BridgeTest
 {
 	/// <summary>
-	/// Reads and writes bridge settings through zygoCanBridge and reports results through
+	/// Reads and writes bridge settings through ellalinCanBridge and reports results through
 	/// StatusMessage. The selected bridge address comes from parentForm.
 	/// </summary>
 	public class frmBridgeConfiguration : System.Windows.Forms.Form
 	{
-        private ZygoCanBridge zygoCanBridge;
+        private EllalinCanBridge ellalinCanBridge;
         private frmBridgeMain parentForm;
 
         #region Events
@@ -62,11 +62,11 @@ namespace BridgeTest
         /// The handlers use both fields, so this form needs this constructor. The parameterless one
         /// only builds the controls.
         /// </summary>
-        public frmBridgeConfiguration(frmBridgeMain f, ZygoCanBridge bridge)
+        public frmBridgeConfiguration(frmBridgeMain f, EllalinCanBridge bridge)
             : this()
         {
             parentForm = f;
-            zygoCanBridge = bridge;
+            ellalinCanBridge = bridge;
         }
 
 
@@ -78,7 +78,7 @@ namespace BridgeTest
 
             try
             {
-                zygoCanBridge.GetBridgeConfiguration(out nodeId, out baudRate);
+                ellalinCanBridge.GetBridgeConfiguration(out nodeId, out baudRate);
 
                 txtBridgeNodeId.Text = nodeId.ToString();
                 // A selection is made only if the rate's text equals a list entry, e.g. 500
@@ -88,9 +88,9 @@ namespace BridgeTest
                 StatusMessage(this, new StatusMessageEventArgs("CAN_GetBridgeConfiguration: nodeId - " +
                     nodeId + " baud rate - " + baudRate + "\r\n"));
             }
-            catch (ZygoCanOpenException zex)
+            catch (EllalinCanOpenException zex)
             {
-                MessageBox.Show(zex.Message, "Zygo CAN Open Error");
+                MessageBox.Show(zex.Message, "Ellalin CAN Open Error");
                 return;
             }
         }
@@ -126,11 +126,11 @@ namespace BridgeTest
 
             try
             {
-                zygoCanBridge.SetBridgeConfiguration(nodeId, baudRate);
+                ellalinCanBridge.SetBridgeConfiguration(nodeId, baudRate);
             }
-            catch (ZygoCanOpenException zex)
+            catch (EllalinCanOpenException zex)
             {
-                MessageBox.Show(zex.Message, "Zygo CAN Open Error");
+                MessageBox.Show(zex.Message, "Ellalin CAN Open Error");
             }
 
             // Raised after the attempt, including when SetBridgeConfiguration threw.
@@ -142,7 +142,7 @@ namespace BridgeTest
 
         private void btnSetTcpTimeout_Click(object sender, EventArgs e)
         {
-            zygoCanBridge.SetTcpTimeout(Convert.ToInt32(txtTcpTimeout.Text));
+            ellalinCanBridge.SetTcpTimeout(Convert.ToInt32(txtTcpTimeout.Text));
         }
 
         private void btnGetIpAddress_Click(object sender, EventArgs e)
@@ -207,11 +207,11 @@ namespace BridgeTest
 
             try
             {
-                zygoCanBridge.SetIPAddress(bridge);
+                ellalinCanBridge.SetIPAddress(bridge);
             }
-            catch (ZygoCanOpenException zex)
+            catch (EllalinCanOpenException zex)
             {
-                MessageBox.Show(zex.Message, "Zygo CAN Open Error");
+                MessageBox.Show(zex.Message, "Ellalin CAN Open Error");
             }
 
             if (StatusMessage != null)
@@ -235,16 +235,16 @@ namespace BridgeTest
             {
                 byte majorVersion, minorVersion;
 
-                zygoCanBridge.GetFirmwareVersion(out majorVersion, out minorVersion);
+                ellalinCanBridge.GetFirmwareVersion(out majorVersion, out minorVersion);
 
                 // Shown as "major.minor", e.g. 2 and 5 give "2.5".
                 txtBridgeVersion.Text = Convert.ToString(majorVersion) + '.' + Convert.ToString(minorVersion);
 
                 StatusMessage(this, new StatusMessageEventArgs("GetFirmwareVersion: " + txtBridgeVersion.Text + "\r\n"));
             }
-            catch (ZygoCanOpenException zex)
+            catch (EllalinCanOpenException zex)
             {
-                MessageBox.Show(zex.Message, "Zygo CAN Open Error");
+                MessageBox.Show(zex.Message, "Ellalin CAN Open Error");
                 return;
             }
         }
@@ -253,7 +253,7 @@ namespace BridgeTest
         {
             try
             {
-                BridgeResetTypes resetTypes = zygoCanBridge.GetLastBridgeResetTypes();
+                BridgeResetTypes resetTypes = ellalinCanBridge.GetLastBridgeResetTypes();
 
                 txtResetCode.Text = resetTypes.ToString();
 
@@ -261,14 +261,14 @@ namespace BridgeTest
                 // reset code already shows the new value.
                 txtLastError.Clear();
 
-                BridgeErrorCode lastError = zygoCanBridge.GetLastBridgeError();
+                BridgeErrorCode lastError = ellalinCanBridge.GetLastBridgeError();
 
                 txtLastError.Text = lastError.ToString();
-                StatusMessage(this, new StatusMessageEventArgs("zygoCanBridge.GetLastBridgeError: " + lastError.ToString() + "\r\n"));
+                StatusMessage(this, new StatusMessageEventArgs("ellalinCanBridge.GetLastBridgeError: " + lastError.ToString() + "\r\n"));
             }
-            catch (ZygoCanOpenException zex)
+            catch (EllalinCanOpenException zex)
             {
-                MessageBox.Show(zex.Message, "Zygo CAN Open Error");
+                MessageBox.Show(zex.Message, "Ellalin CAN Open Error");
                 return;
             }
         }

@@ -8,14 +8,14 @@ namespace BridgeTest
 	using System.Windows.Forms;
 
 	using BridgeTest.Controls;
-	using Zygo.Metrology;
-	using Zygo.Metrology.Can.Configuration;
-	using Zygo.Metrology.Can.DS301;
-	using Zygo.Metrology.Can.Dcf;
-	using Zygo.Metrology.Can.Network;
-	using Zygo.Metrology.Can.ZygoCan.Bridge;
-	using Zygo.Metrology.Common;
-	using Zygo.Metrology.Common.Settings;
+	using Ellalin.Metrology;
+	using Ellalin.Metrology.Can.Configuration;
+	using Ellalin.Metrology.Can.DS301;
+	using Ellalin.Metrology.Can.Dcf;
+	using Ellalin.Metrology.Can.Network;
+	using Ellalin.Metrology.Can.EllalinCan.Bridge;
+	using Ellalin.Metrology.Common;
+	using Ellalin.Metrology.Common.Settings;
 
 	public class frmCanConfiguration : System.Windows.Forms.Form
 	{
@@ -714,7 +714,7 @@ namespace BridgeTest
 		/// </summary>
 		private void SetEnabledControls()
 		{
-			ZygoCanBridge bridge = ZygoCanBridge.Instance;
+			EllalinCanBridge bridge = EllalinCanBridge.Instance;
 			if (bridge == null || bridge.IsConnected == false)
 			{
 				foreach (Control ctrl in this.Controls)
@@ -730,7 +730,7 @@ namespace BridgeTest
 			HighResolutionTimer configTimer = new HighResolutionTimer();
 			HighResolutionTimer deviceTimer = new HighResolutionTimer();
 
-			if (ZygoCanBridge.Instance == null || ZygoCanBridge.Instance.IsConnected == false)
+			if (EllalinCanBridge.Instance == null || EllalinCanBridge.Instance.IsConnected == false)
 			{
 				status = string.Format("Active CAN connection required.\r\n");
 				txtStatus.AppendText(status);
@@ -765,9 +765,9 @@ namespace BridgeTest
 			NodeSearchResult[] nodes;
 			try
 			{
-				nodes = ZygoCanBridge.Instance.EnumerateNodes();
+				nodes = EllalinCanBridge.Instance.EnumerateNodes();
 			}
-			catch (ZygoCanOpenException zcoe)
+			catch (EllalinCanOpenException zcoe)
 			{
 				txtStatus.AppendText("Error, unable to perform difference scan.  Enumerate nodes - " + zcoe.Message + Environment.NewLine);
 				return;
@@ -776,7 +776,7 @@ namespace BridgeTest
 			{
 				// EnumerateNodes returns one result per node id, indexed the same way as
 				// networkConfiguration. A node that is not connected is reported and skipped.
-				if (nodes[cfg.DevCommissioning.NodeId] != NodeSearchResult.Connected)
+				if (nodes[cfg.DevCommissioning.NodeId] != NodeSearchResult.Found)
 				{
 					status = string.Format("Error, unable to configure node ({0:X}) - not found on network.", cfg.DevCommissioning.NodeId);
 					txtStatus.AppendText(status + Environment.NewLine);
@@ -1057,9 +1057,9 @@ namespace BridgeTest
 			NodeSearchResult[] nodes;
 			try
 			{
-				nodes = ZygoCanBridge.Instance.EnumerateNodes();
+				nodes = EllalinCanBridge.Instance.EnumerateNodes();
 			}
-			catch (ZygoCanOpenException zcoe)
+			catch (EllalinCanOpenException zcoe)
 			{
 				txtStatus.AppendText("Error, unable to configure.  Enumerate nodes - " + zcoe.Message + Environment.NewLine);
 				return;
@@ -1070,7 +1070,7 @@ namespace BridgeTest
 				deviceTimer.Start();
 				// Unlike the difference scan, a node missing from the network ends the whole
 				// configuration run instead of skipping just that node.
-				if (nodes[cfg.DevCommissioning.NodeId] != NodeSearchResult.Connected)
+				if (nodes[cfg.DevCommissioning.NodeId] != NodeSearchResult.Found)
 				{
 					status = string.Format("Error, unable to configure node ({0:X}) - not found on network.", cfg.DevCommissioning.NodeId);
 					txtStatus.AppendText(status + Environment.NewLine);
@@ -1334,7 +1334,7 @@ namespace BridgeTest
 
 		private static IDS301Device MakeDS301Device(DeviceConfiguration devCfg)
 		{
-			ZygoCanBridge bridge = ZygoCanBridge.Instance;
+			EllalinCanBridge bridge = EllalinCanBridge.Instance;
 
 			// Returns null without a connection after showing a message to the user.
 			if (bridge.IsConnected == false)
@@ -1343,7 +1343,7 @@ namespace BridgeTest
 				return null;
 			}
 
-			IDS301Device device = new ZygoCanDS301Device(devCfg.DevCommissioning.NodeId, devCfg, ZygoCanBridge.Instance);
+			IDS301Device device = new EllalinCanDS301Device(devCfg.DevCommissioning.NodeId, devCfg, EllalinCanBridge.Instance);
 			return device;
 		}
 

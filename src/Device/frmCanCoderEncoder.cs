@@ -1,24 +1,24 @@
 using System;
 using System.Data;
 using System.Windows.Forms;
-using Zygo.Metrology.Can.Device;
-using Zygo.Metrology.Can.Dcf;
-using Zygo.Metrology.Can.ZygoCan.Bridge;
-using Zygo.Metrology.Can.Configuration;
-using Zygo.Metrology.Can.DS301;
-using Zygo.Metrology.Common;
+using Ellalin.Metrology.Can.Device;
+using Ellalin.Metrology.Can.Dcf;
+using Ellalin.Metrology.Can.EllalinCan.Bridge;
+using Ellalin.Metrology.Can.Configuration;
+using Ellalin.Metrology.Can.DS301;
+using Ellalin.Metrology.Common;
 
 namespace BridgeTest.Device
 {
     public partial class frmCanCoderEncoder : Form
     {
-        private ZygoCanBridge zygoCanBridge;
+        private EllalinCanBridge ellalinCanBridge;
         private CanCoder encoder;
 
         public frmCanCoderEncoder()
         {
             InitializeComponent();
-            zygoCanBridge = ZygoCanBridge.Instance;
+            ellalinCanBridge = EllalinCanBridge.Instance;
             // encoder is still null here, so this turns off the reset buttons and the capture
             // trigger box, which the designer leaves enabled.
             SetEnabledControls();
@@ -31,8 +31,8 @@ namespace BridgeTest.Device
         /// </summary>
         private void SetEnabledControls()
         {
-            if ( zygoCanBridge == null ||
-                !zygoCanBridge.IsConnected )
+            if ( ellalinCanBridge == null ||
+                !ellalinCanBridge.IsConnected )
             {
                 foreach ( Control c in this.Controls )
                 {
@@ -69,7 +69,7 @@ namespace BridgeTest.Device
             Byte nodeId = nodeBuilder.NodeId;
             DcfReader dcfReader = new DcfReader( nodeBuilder.DcfFileName );
             DeviceConfiguration config = dcfReader.Read();
-            IDS301Device dS301Adapter = new ZygoCanDS301Device( nodeId, config, ZygoCanBridge.Instance );
+            IDS301Device dS301Adapter = new EllalinCanDS301Device( nodeId, config, EllalinCanBridge.Instance );
             encoder = new CanCoder( dS301Adapter );
             encoder.Initialize();
 

@@ -2,20 +2,20 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using Zygo.Metrology.Can.ZygoCan.Bridge;
-using Zygo.Metrology.Can.DS301;
-using Zygo.Metrology.Can.Configuration;
-using Zygo.Metrology.Can.Dcf;
-using Zygo.Metrology.Can.Device;
-using Zygo.Metrology.Can.Types;
-using Zygo.Metrology.Common;
+using Ellalin.Metrology.Can.EllalinCan.Bridge;
+using Ellalin.Metrology.Can.DS301;
+using Ellalin.Metrology.Can.Configuration;
+using Ellalin.Metrology.Can.Dcf;
+using Ellalin.Metrology.Can.Device;
+using Ellalin.Metrology.Can.Types;
+using Ellalin.Metrology.Common;
 using BridgeTest.Controls;
 
 namespace BridgeTest.Device
 {
     public class frmUCanTemperatureSensor : Form
     {
-        private ZygoCanBridge zygoCanBridge;
+        private EllalinCanBridge ellalinCanBridge;
         private UCanTemperatureSensor sensor;
 
         private IContainer components;
@@ -27,7 +27,7 @@ namespace BridgeTest.Device
         public frmUCanTemperatureSensor()
         {
             InitializeComponent();
-            zygoCanBridge = ZygoCanBridge.Instance;
+            ellalinCanBridge = EllalinCanBridge.Instance;
         }
 
         private void nodeCreator_CreateNode(object sender, EventArgs e)
@@ -37,7 +37,7 @@ namespace BridgeTest.Device
             DcfReader reader = new DcfReader(nodeBuilder.DcfFileName);
             DeviceConfiguration config = reader.Read();
             
-            IDS301Device device = new ZygoCanDS301Device(nodeId, config, ZygoCanBridge.Instance);
+            IDS301Device device = new EllalinCanDS301Device(nodeId, config, EllalinCanBridge.Instance);
 
             // The change handler is attached before Initialize, so a temperature change raised
             // during initialization is already shown in the text box.
@@ -65,7 +65,7 @@ namespace BridgeTest.Device
         {
             // With no bridge, or a disconnected one, every control is disabled, the node builder
             // included; the other branches touch only the Read button.
-            if (zygoCanBridge == null || (zygoCanBridge != null && !zygoCanBridge.IsConnected))
+            if (ellalinCanBridge == null || (ellalinCanBridge != null && !ellalinCanBridge.IsConnected))
             {
                 foreach (Control control in Controls)
                 {
