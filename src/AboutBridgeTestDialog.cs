@@ -285,7 +285,8 @@ namespace BridgeTest
 
 		private void UpdateVersionInfo()
 		{
-			Version appVer = Assembly.GetEntryAssembly().GetName().Version;
+			// No entry assembly when another program hosts the dialog in its own AppDomain.
+			Version appVer = (Assembly.GetEntryAssembly() ?? Assembly.GetExecutingAssembly()).GetName().Version;
 			txtVersion.Text = appVer.Major + "." + appVer.Minor + "." + appVer.Build;
 			txtBuild.Text = appVer.Revision.ToString();
 		}
