@@ -1012,6 +1012,7 @@ namespace BridgeTest
 					if (iniKey == null)
 					{
 						iniKey = new IniKey("ParameterValue", string.Empty, string.Empty);
+						section.Keys.Add(iniKey);
 					}
 					iniKey.Value = diff.ParameterValue;
 				}

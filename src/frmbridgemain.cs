@@ -521,6 +521,9 @@ namespace BridgeTest
 				// whatever was last set through the PDO buffer size box, whose default text is
 				// 100.
 				this.ellalinCanBridge.SetPdoBufferSize(10000);
+				// Any handlers of an earlier connection come off first, so each event is handled once.
+				ellalinCanBridge.EllalinCanEmcyReceived -= this.ellalinCanBridge_EllalinCanEmcyReceived;
+				ellalinCanBridge.PdoReceived -= this.ellalinCanBridge_PdoReceived;
 				ellalinCanBridge.EllalinCanEmcyReceived
 					+= new EventHandler<EllalinCanEmcyReceivedEventArgs>(this.ellalinCanBridge_EllalinCanEmcyReceived);
 				ellalinCanBridge.PdoReceived
@@ -979,7 +982,7 @@ namespace BridgeTest
 				}
 				case DictionaryEntryDataType.Unsigned32:
 				{
-					uint value = (uint)this.GetSdoWriteDataAsInt();
+					uint value = this.GetSdoWriteDataAsUInt();
 					data = BitConverter.GetBytes(value);
 					break;
 				}

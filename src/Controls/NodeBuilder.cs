@@ -56,6 +56,12 @@ namespace BridgeTest.Controls
 
 		private void btnCreateNode_Click( object sender, System.EventArgs e )
 		{
+			// Once a node is created the button reads "Clear", and a click clears it.
+			if( btnCreate.Text == "Clear" )
+			{
+				btnClearNode_Click( sender, e );
+				return;
+			}
 			// Handlers run before settings are saved. If one throws, nothing is written.
 			OnCreateNode();
 			ConfigurationSettings settings = ConfigFile.AppSettings;

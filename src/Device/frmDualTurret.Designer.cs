@@ -272,6 +272,7 @@ namespace BridgeTest.Device
             this.uneObjectiveDesiredPosition.Name = "uneObjectiveDesiredPosition";
             this.uneObjectiveDesiredPosition.Size = new System.Drawing.Size(90, 20);
             this.uneObjectiveDesiredPosition.TabIndex = 45;
+            this.uneObjectiveDesiredPosition.ValueChanged += new System.EventHandler(this.uneObjectiveDesiredPosition_ValueChanged);
             // 
             // lblObjectiveActualPosition
             // 
@@ -367,6 +368,7 @@ namespace BridgeTest.Device
             this.uneZoomDesiredPosition.Name = "uneZoomDesiredPosition";
             this.uneZoomDesiredPosition.Size = new System.Drawing.Size(90, 20);
             this.uneZoomDesiredPosition.TabIndex = 46;
+            this.uneZoomDesiredPosition.ValueChanged += new System.EventHandler(this.uneZoomDesiredPosition_ValueChanged);
             // 
             // grpZoomTurretState
             // 

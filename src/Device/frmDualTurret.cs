@@ -10,7 +10,6 @@ using Ellalin.Metrology.Can.Dcf;
 using Ellalin.Metrology.Can.DS301;
 using Ellalin.Metrology.Can.Network;
 using Ellalin.Metrology.Can.EllalinCan.Bridge;
-using Ellalin.Metrology.Instrument.Interfaces;
 
 namespace BridgeTest.Device
 {
@@ -89,6 +88,8 @@ namespace BridgeTest.Device
             // Both turrets wrap the same node object.
             objectiveTurret = new DTObjectiveTurret(node);
             zoomTurret = new DTZoomTurret(node);
+            frmDualTurretPower1.ObjectiveTurret = objectiveTurret;
+            frmDualTurretPower1.ZoomTurret = zoomTurret;
             // Handlers are attached before Initialize, so any event that Initialize raises already
             // reaches the form.
             objectiveTurret.StateChanged += dualTurret_OnObjectiveTurretStateChange;
@@ -114,6 +115,8 @@ namespace BridgeTest.Device
         /// </summary>
         private void nodeCreator_ClearNode(object sender, EventArgs e)
         {
+            frmDualTurretPower1.ObjectiveTurret = null;
+            frmDualTurretPower1.ZoomTurret = null;
             if (objectiveTurret != null)
             {
                 objectiveTurret.Dispose();

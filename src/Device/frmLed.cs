@@ -825,6 +825,7 @@ namespace BridgeTest.Device
       this.uneMaxFwVolt.Name = "uneMaxFwVolt";
       this.uneMaxFwVolt.Size = new System.Drawing.Size(64, 20);
       this.uneMaxFwVolt.TabIndex = 28;
+      this.uneMaxFwVolt.ValueChanged += new System.EventHandler(this.uneMaxFwVolt_ValueChanged);
       // 
       // uneMaxPeakCurrent
       // 
@@ -832,6 +833,7 @@ namespace BridgeTest.Device
       this.uneMaxPeakCurrent.Name = "uneMaxPeakCurrent";
       this.uneMaxPeakCurrent.Size = new System.Drawing.Size(64, 20);
       this.uneMaxPeakCurrent.TabIndex = 27;
+      this.uneMaxPeakCurrent.ValueChanged += new System.EventHandler(this.uneMaxPeakCurrent_ValueChanged);
       // 
       // uneMaxAvgCurrent
       // 
@@ -839,6 +841,7 @@ namespace BridgeTest.Device
       this.uneMaxAvgCurrent.Name = "uneMaxAvgCurrent";
       this.uneMaxAvgCurrent.Size = new System.Drawing.Size(64, 20);
       this.uneMaxAvgCurrent.TabIndex = 26;
+      this.uneMaxAvgCurrent.ValueChanged += new System.EventHandler(this.uneMaxAvgCurrent_ValueChanged);
       // 
       // frmLed
       // 

@@ -7,7 +7,6 @@ using Ellalin.Metrology.Can.DS301;
 using Ellalin.Metrology.Can.Configuration;
 using Ellalin.Metrology.Can.Dcf;
 using Ellalin.Metrology.Can.Device;
-using Ellalin.Metrology.Can.Types;
 using Ellalin.Metrology.Common;
 using BridgeTest.Controls;
 

@@ -39,6 +39,12 @@ namespace Ellalin.Metrology.Common.Settings
             sections.Add(section);
         }
 
+        /// <summary>Sets the key to value, adding the key when it is missing.</summary>
+        public void AddKey(string key, string value)
+        {
+            values[key] = value;
+        }
+
         /// <summary>The value of the key, or defaultValue when the key is missing.</summary>
         public string GetValue(string key, string defaultValue)
         {

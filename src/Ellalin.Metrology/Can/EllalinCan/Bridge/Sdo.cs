@@ -40,9 +40,9 @@ namespace Ellalin.Metrology.Can.EllalinCan.Bridge
 
         public ushort Index { get; private set; }
 
-        public byte SubIndex { get; private set; }
+        public byte SubIndex { get; set; }
 
-        public byte[] Data { get; private set; }
+        public byte[] Data { get; set; }
 
         public SdoResult Result { get; private set; }
     }

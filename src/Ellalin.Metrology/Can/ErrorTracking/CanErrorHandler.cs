@@ -1,0 +1,68 @@
+using System;
+using System.Collections.Generic;
+using Ellalin.Metrology.Can.DS301;
+using Ellalin.Metrology.Common.Settings;
+
+namespace Ellalin.Metrology.Can.ErrorTracking
+{
+    /// <summary>
+    /// Attaches to a device the error tracker that a configuration section names (key
+    /// "ErrorTracker": the name of a CanErrorTracker class in this namespace). One tracker per
+    /// node: a new one replaces the last.
+    /// </summary>
+    public static class CanErrorHandler
+    {
+        public const string ErrorTrackerKey = "ErrorTracker";
+
+        private static readonly Dictionary<byte, CanErrorTracker> trackers = new Dictionary<byte, CanErrorTracker>();
+
+        /// <summary>The tracker attached, or null when the section names none.</summary>
+        public static CanErrorTracker SetErrorHandler(IDS301Device device, ConfigurationSection section)
+        {
+            if (device == null)
+            {
+                throw new ArgumentNullException("device");
+            }
+            if (section == null)
+            {
+                throw new ArgumentNullException("section");
+            }
+            string name = section.GetValue(ErrorTrackerKey, null);
+            if (String.IsNullOrEmpty(name))
+            {
+                return null;
+            }
+            Type type = typeof(CanErrorHandler).Assembly.GetType(typeof(CanErrorHandler).Namespace + "." + name.Trim());
+            if (type == null || !type.IsSubclassOf(typeof(CanErrorTracker)) || type.IsAbstract)
+            {
+                throw new ArgumentException(String.Format("Section {0}: unknown error tracker '{1}'", section.Name, name), "section");
+            }
+            var tracker = (CanErrorTracker)Activator.CreateInstance(type);
+            tracker.Attach(device.NodeId);
+            lock (trackers)
+            {
+                CanErrorTracker old;
+                if (trackers.TryGetValue(device.NodeId, out old))
+                {
+                    old.Dispose();
+                }
+                trackers[device.NodeId] = tracker;
+            }
+            return tracker;
+        }
+
+        /// <summary>Detaches the node's tracker, if it has one.</summary>
+        internal static void RemoveErrorHandler(IDS301Device device)
+        {
+            lock (trackers)
+            {
+                CanErrorTracker tracker;
+                if (trackers.TryGetValue(device.NodeId, out tracker))
+                {
+                    tracker.Dispose();
+                    trackers.Remove(device.NodeId);
+                }
+            }
+        }
+    }
+}
