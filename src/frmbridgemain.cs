@@ -1946,7 +1946,9 @@ namespace BridgeTest
 		private void frmCANBridgeTest_Closed(object sender, System.EventArgs e)
 		{
 			// The bridge connection is closed when the main window goes away, since the shared
-			// bridge outlives this form's controls.
+			// bridge outlives this form's controls; so do its handlers on the bridge.
+			ellalinCanBridge.EllalinCanEmcyReceived -= this.ellalinCanBridge_EllalinCanEmcyReceived;
+			ellalinCanBridge.PdoReceived -= this.ellalinCanBridge_PdoReceived;
 			if (ellalinCanBridge.IsConnected)
 			{
 				try

@@ -1,0 +1,116 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using BridgeTest.Controls;
+using BridgeTest.Device;
+using Xunit;
+
+namespace BridgeTest.Tests
+{
+    /// <summary>Nodes > Dual Motor: DM Diffuser Disk (node 0x15) and DM ND Wheel (node 0x16).</summary>
+    public class DualMotorTests
+    {
+        private static T Open<T>(frmBridgeMain main, string menuItem, string builderField, string nodeId, string dcf) where T : Form
+        {
+            UiPump.Field<ToolStripMenuItem>(main, menuItem).PerformClick();
+            Application.DoEvents();
+            T window = Application.OpenForms.OfType<T>().Last();
+            NodeBuilder builder = UiPump.Field<NodeBuilder>(window, builderField);
+            UiPump.Field<HexTextBox>(builder, "ntbNodeID").Text = nodeId;
+            UiPump.Field<TextBox>(builder, "txtDcf").Text = UiPump.RepoPath("stubs/dcf/" + dcf);
+            UiPump.Field<Button>(builder, "btnCreate").PerformClick();
+            Application.DoEvents();
+            return window;
+        }
+
+        /// <summary>A mouse click on the check box: it toggles, then Click is raised.</summary>
+        private static void Click(CheckBox box)
+        {
+            typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(box, new object[] { EventArgs.Empty });
+        }
+
+        /// <summary>Each Checked value the box shows, in order.</summary>
+        private static List<bool> Record(CheckBox box)
+        {
+            var shown = new List<bool>();
+            box.CheckedChanged += (s, e) => shown.Add(box.Checked);
+            return shown;
+        }
+
+        /// <summary>Clear, then close, so the window's device lets go of the bridge.</summary>
+        private static void Close(Form window, string builderField)
+        {
+            UiPump.Field<Button>(UiPump.Field<NodeBuilder>(window, builderField), "btnCreate").PerformClick();
+            window.Close();
+        }
+
+        private static byte[] Device(byte node, ushort index)
+        {
+            return TestSupport.Bridge1.GetDeviceValue(node, index, 0);
+        }
+
+        [Fact]
+        public void DiffuserDiskShowsTheNodeAndSendsEnable()
+        {
+            frmBridgeMain main = TestSupport.Connect();
+            var window = Open<frmDiffuserDisk>(main, "dMDiffuserDiskToolStripMenuItem", "nodeBuilder1", "15", "DiffuserDisk.dcf");
+            CheckBox enable = UiPump.Field<CheckBox>(window, "chkEnable");
+
+            Assert.False(enable.Checked);
+            Assert.True(enable.Enabled);
+            Assert.True(UiPump.Field<RadioButton>(window, "rdoModeVelocity").Checked);
+            Assert.Equal(10m, UiPump.Field<NumericUpDown>(window, "uneTargetVelocity").Value);
+            Assert.Equal(0m, UiPump.Field<NumericUpDown>(window, "uneActualVelocity").Value);
+
+            Click(enable);
+            Assert.Equal(new byte[] { 1 }, Device(0x15, 0x2000));
+            Click(enable);
+            Assert.Equal(new byte[] { 0 }, Device(0x15, 0x2000));
+
+            // The node reports a new actual velocity (TPDO1).
+            TestSupport.Bridge1.SetDeviceValue(0x15, 0x2003, 0, BitConverter.GetBytes(12.5f));
+            Assert.True(UiPump.Until(() => UiPump.Field<NumericUpDown>(window, "uneActualVelocity").Value == 12.5m));
+            Close(window, "nodeBuilder1");
+            main.Close();
+        }
+
+        [Fact]
+        public void NDWheelMovesAndHomesAsTheNodeReports()
+        {
+            frmBridgeMain main = TestSupport.Connect();
+            var window = Open<frmDualMotorNDWheel>(main, "dMNDWheelToolStripMenuItem", "nodeBuilder", "16", "NDWheel.dcf");
+            var slider = UiPump.Field<NumericSlider>(window, "nslLightLevel");
+            CheckBox homed = UiPump.Field<CheckBox>(window, "chkIsHomed");
+
+            // No homing at creation.
+            Assert.Equal(new byte[] { 0 }, Device(0x16, 0x2003));
+            Assert.False(homed.Checked);
+            Assert.False(UiPump.Field<CheckBox>(window, "chkHoming").Checked);
+            Assert.True(UiPump.Field<CheckBox>(window, "chkEnabled").Checked);
+            Assert.Equal(50.0, Convert.ToDouble(slider.Value));
+
+            List<bool> moving = Record(UiPump.Field<CheckBox>(window, "chkMoving"));
+            slider.Value = 75.25;
+            Assert.True(UiPump.Until(() => moving.Count == 2));
+            Assert.Equal(new[] { true, false }, moving);
+            Assert.Equal(BitConverter.GetBytes(75.25f), Device(0x16, 0x2002));
+            Assert.Equal(75.25, Convert.ToDouble(slider.Value));
+
+            List<bool> homing = Record(UiPump.Field<CheckBox>(window, "chkHoming"));
+            UiPump.Field<Button>(window, "btnHome").PerformClick();
+            Assert.Equal(new byte[] { 1 }, Device(0x16, 0x2004));
+            Assert.True(UiPump.Until(() => homing.Count == 2 && homed.Checked));
+            Assert.Equal(new[] { true, false }, homing);
+
+            homing.Clear();
+            UiPump.Field<Button>(window, "btnHomeAsync").PerformClick();
+            Assert.True(UiPump.Until(() => homing.Count == 2));
+            Assert.Equal(new byte[] { 2 }, Device(0x16, 0x2004));
+            Assert.True(homed.Checked);
+            Close(window, "nodeBuilder");
+            main.Close();
+        }
+    }
+}
