@@ -174,5 +174,22 @@ namespace BridgeTest.Tests
             Assert.False(lss.Enabled);
             Close(lss, main);
         }
+
+        [Fact]
+        public void TheMasterRefusesWhatCiA305Refuses()
+        {
+            frmBridgeMain main = TestSupport.Connect();
+            frmLss lss = OpenLss(main);
+            Enable(lss, "0x15", "0x15", false);
+
+            // The node answers error code 1 for an id outside 1..127; 100 kbit/s has no table 0 entry.
+            Assert.Throws<LssResponseException>(() => LssMaster.Instance.ConfigureNodeId(128));
+            Assert.Throws<ArgumentOutOfRangeException>(() => LssMaster.Instance.ConfigureBitTiming((Ellalin.Metrology.Can.Network.BaudRate)100));
+            Assert.Equal(DiffuserDiskId, LssMaster.Instance.InquireNodeId());
+
+            Close(lss, main);
+            Assert.Throws<LssInvalidOperationException>(() => LssMaster.Instance.ShutdownService());
+            Assert.Throws<LssInvalidOperationException>(() => LssMaster.Instance.InquireNodeId());
+        }
     }
 }
