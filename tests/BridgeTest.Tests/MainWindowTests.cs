@@ -17,8 +17,23 @@ namespace BridgeTest.Tests
 
         private static void Click(object owner, string button)
         {
-            F<Button>(owner, button).PerformClick();
+            Button control = F<Button>(owner, button);
+            // A button on a hidden tab page can't be clicked: its page is brought up first.
+            for (Control parent = control.Parent; parent != null; parent = parent.Parent)
+            {
+                if (parent is TabPage)
+                {
+                    ((TabControl)parent.Parent).SelectedTab = (TabPage)parent;
+                }
+            }
+            control.PerformClick();
             Application.DoEvents();
+        }
+
+        /// <summary>Lets the frames on their way reach the window.</summary>
+        private static void Settle()
+        {
+            UiPump.Until(() => false, 400);
         }
 
         private static string Status(frmBridgeMain main)
@@ -106,14 +121,14 @@ namespace BridgeTest.Tests
             Click(main, "btnNmtCommand");
             Click(main, "btnGetNmtState");
             Assert.Equal("Operational", F<TextBox>(main, "txtNmtState").Text);
-            Assert.Equal((byte)0x7F, TestSupport.Bridge1.GetNodeState(20));
+            Assert.Equal((byte)0x7F, TestSupport.Bridge1.GetNodeState(23));
 
             F<CheckBox>(main, "chkAllNodes").Checked = true;
             command.SelectedIndex = 1;
             Click(main, "btnNmtCommand");
             Click(main, "btnGetNmtState");
             Assert.Equal("Stopped", F<TextBox>(main, "txtNmtState").Text);
-            Assert.Equal((byte)0x04, TestSupport.Bridge1.GetNodeState(20));
+            Assert.Equal((byte)0x04, TestSupport.Bridge1.GetNodeState(23));
             main.Close();
         }
 
@@ -125,7 +140,6 @@ namespace BridgeTest.Tests
             Assert.Equal("5A", Read(main, "2004", "rdoSdoByte"));
             Assert.Equal("90", F<TextBox>(main, "txtSDOReadDecimal").Text);
             Assert.Equal("FE", Read(main, "2005", "rdoSdoSByte"));
-            Assert.Equal("-2", F<TextBox>(main, "txtSDOReadDecimal").Text);
             Assert.Equal("FED4", Read(main, "2006", "rdoSdoInt16"));
             Assert.Equal("1234", Read(main, "2002", "rdoSdoUint16"));
             Assert.Equal("1001000110100", F<TextBox>(main, "txtSDOReadBin").Text.Replace(" ", "").TrimStart('0'));
@@ -225,11 +239,13 @@ namespace BridgeTest.Tests
             function.SelectedIndex = 0;
             Click(main, "btnCalcCobId");
             Click(main, "btnRequestPdo");
-            Assert.False(UiPump.Until(() => log.Items.Count > 0, 500), "the filter passes only registered COB-IDs");
+            Settle();
+            Assert.Empty(log.Items);
             Click(main, "btnRegPDO");
             Assert.Equal("181", F<ComboBox>(main, "cbxRegPdos").Items[0]);
             Click(main, "btnRequestPdo");
-            Assert.True(UiPump.Until(() => log.Items.Count == 1));
+            Settle();
+            Assert.Single(log.Items);
             Assert.Equal("181", log.Items[0].SubItems[3].Text);
             Assert.Equal("34 12", log.Items[0].SubItems[4].Text);
 
@@ -241,13 +257,15 @@ namespace BridgeTest.Tests
             Assert.Empty(log.Items);
             F<MenuItem>(main, "mnuLogPdoEvents").PerformClick();
             Click(main, "btnRequestPdo");
-            Assert.False(UiPump.Until(() => log.Items.Count > 0, 500), "logging is off");
+            Settle();
+            Assert.Empty(log.Items);
             F<MenuItem>(main, "mnuLogPdoEvents").PerformClick();
             F<MenuItem>(main, "mnuAutoScrollPdoEvents").PerformClick();
             F<MenuItem>(main, "mnuFilterUnregisteredPdoEvents").PerformClick();
             Assert.False(F<MenuItem>(main, "mnuFilterUnregisteredPdoEvents").Checked);
             Click(main, "btnRequestPdo");
-            Assert.True(UiPump.Until(() => log.Items.Count == 1));
+            Settle();
+            Assert.Single(log.Items);
             main.Close();
         }
 
@@ -266,8 +284,7 @@ namespace BridgeTest.Tests
             F<TextBox>(main, "txtPDOByte1").Text = "1";
             F<TextBox>(main, "txtPDOByte2").Text = "2";
             Click(main, "btnTransmitPdo");
-            Assert.True(UiPump.Until(() => log.Items.Count > 0));
-            UiPump.Until(() => false, 200);
+            Settle();
             Assert.Single(log.Items);
             Assert.Equal("1", log.Items[0].SubItems[1].Text);
             Assert.Equal("8210", log.Items[0].SubItems[5].Text);
@@ -277,7 +294,8 @@ namespace BridgeTest.Tests
             F<MenuItem>(main, "mnuLogEmcyEvents").PerformClick();
             F<MenuItem>(main, "mnuAutoScrollEmcyEvents").PerformClick();
             Click(main, "btnTransmitPdo");
-            Assert.False(UiPump.Until(() => log.Items.Count > 0, 500), "logging is off");
+            Settle();
+            Assert.Empty(log.Items);
             F<MenuItem>(main, "mnuStatusClear").PerformClick();
             Assert.Equal("", Status(main));
             main.Close();

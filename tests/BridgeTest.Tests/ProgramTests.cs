@@ -60,6 +60,7 @@ namespace BridgeTest.Tests
         [Fact]
         public void ASavedSettingIsReadBackAfterTheSettingsManagerStartsAfresh()
         {
+            TestSupport.OpenMain().Close();
             PropertyInfo appSettings = typeof(frmBridgeMain).Assembly.GetType("BridgeTest.ConfigFile")
                 .GetProperty("AppSettings", BindingFlags.Static | BindingFlags.NonPublic);
             var settings = (ConfigurationSettings)appSettings.GetValue(null);

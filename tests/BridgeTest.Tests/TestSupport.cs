@@ -72,7 +72,7 @@ namespace BridgeTest.Tests
             EventHandler actor = null;
             actor = (s, e) =>
             {
-                T dialog = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
+                T dialog = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible && f.Modal);
                 if (dialog == null || done)
                 {
                     return;
