@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using BridgeTest.Controls;
 using BridgeTest.Stubs;
@@ -41,6 +42,13 @@ namespace BridgeTest.Tests
             if (EllalinCanBridge.Instance.IsConnected)
             {
                 EllalinCanBridge.Instance.Disconnect();
+            }
+            // Main windows of earlier tests stay subscribed to the one bridge's events, and the first
+            // of them that throws (its handle is gone) keeps the frame from later handlers. The
+            // program has one main window for its whole run, so each test starts with none.
+            foreach (string name in new[] { "PdoReceived", "EllalinCanEmcyReceived" })
+            {
+                typeof(EllalinCanBridge).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).SetValue(EllalinCanBridge.Instance, null);
             }
             SimulatedBridgeApi.Load(NetworkFile);
             var main = new frmBridgeMain();
