@@ -152,14 +152,14 @@ namespace BridgeTest.Tests
             var window = Open<frmTriplePzt>(main, "triplePZTToolStripMenuItem", "3E", "TriplePzt.dcf");
             Assert.Equal((byte)5, TestSupport.Bridge1.GetNodeState(Pzt));
             Assert.True(UiPump.Field<GroupBox>(window, "grpRampControl").Enabled);
-            Assert.True(Checked(window, "chkHighVoltage"), "hv");
+            Assert.True(Checked(window, "chkHighVoltage"));
             Assert.False(Checked(window, "chkLargeAperture"));
-            Assert.True(Checked(window, "rdoR1Selected"), "r1");
+            Assert.True(Checked(window, "rdoR1Selected"));
             Assert.Equal("100", Text(window, "txtR1Rate"));
             Assert.Equal("0", Text(window, "txtR4Trigger"));
             Assert.Equal("1000", Text(window, "txtR3GainB"));
             Assert.Equal("0", Text(window, "txtR2Size"));
-            Assert.True(Checked(window, "rdoRampStateIdle"), "idle");
+            Assert.True(Checked(window, "rdoRampStateIdle"));
             Assert.Equal("60", Text(window, "txtVSync"));
 
             RampJobs(window, Pzt, true);

@@ -1,5 +1,6 @@
 using System;
 using Ellalin.Metrology.Can.DS301;
+using Ellalin.Metrology.Can.EllalinCan.Bridge;
 
 namespace Ellalin.Metrology.Can.Device
 {
@@ -37,6 +38,8 @@ namespace Ellalin.Metrology.Can.Device
     /// (command 0x2006 sub n = 0), writes the number of samples (0x2005 sub n), then the DOMAIN,
     /// then validates the ramp (0x2006 sub n = 1); the node confirms by setting its valid flag
     /// (0x2004 sub n). An upload reads as many samples as the node reports for the ramp.
+    /// Play and abort write the state asked for (Start, Abort) to the ramp command (0x2002); the
+    /// node confirms by reporting that state.
     /// </remarks>
     public abstract class RampNode : CanDevice
     {
@@ -77,7 +80,7 @@ namespace Ellalin.Metrology.Can.Device
             {
                 ReadRampState();
             }
-            catch (Exception ex)
+            catch (EllalinCanOpenException ex)
             {
                 throw new ApplicationException(string.Format("Node {0} does not answer.", NodeId), ex);
             }

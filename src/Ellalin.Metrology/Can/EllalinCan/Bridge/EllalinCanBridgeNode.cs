@@ -107,7 +107,7 @@ namespace Ellalin.Metrology.Can.EllalinCan.Bridge
                 BridgeVersion = (byte)ReadUnsigned(BridgeVersionIndex, 0, 1);
                 BridgeRevision = (byte)ReadUnsigned(BridgeRevisionIndex, 0, 1);
             }
-            catch (Exception ex)
+            catch (EllalinCanOpenException ex)
             {
                 throw new ApplicationException(string.Format("Node {0} does not answer.", NodeId), ex);
             }
