@@ -5,6 +5,7 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Ellalin.Metrology.Can.Configuration;
+using Ellalin.Metrology.Can.EllalinCan.Bridge;
 using Ellalin.Metrology.Common;
 using Ellalin.Metrology.Common.Settings;
 using Xunit;
@@ -78,17 +79,31 @@ namespace BridgeTest.Tests
             Assert.True(done, dialog.GetType().Name + " did not open");
         }
 
+        /// <summary>A fresh folder with a copy of the stand-in's DefaultProfile.dcf and of Absent.dcf (node 0x7E, not on the bus).</summary>
         private static string TempDcfs()
         {
             string dir = Path.Combine(Path.GetTempPath(), "cfg-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(dir);
             File.Copy(UiPump.RepoPath("stubs/dcf/DefaultProfile.dcf"), Path.Combine(dir, "DefaultProfile.dcf"));
-            IniFile absent = new IniFile(Path.Combine(dir, "DefaultProfile.dcf"));
-            absent.Sections["DeviceComissioning"].Keys["NodeID"].Value = "0x7E";
-            absent.Sections["DeviceInfo"].Keys["ProductName"].Value = "Absent Node";
-            absent.FileName = Path.Combine(dir, "Absent.dcf");
-            absent.Save(true);
+            Variant(dir, "Absent.dcf", ("DeviceComissioning", "NodeID", "0x7E"), ("DeviceInfo", "ProductName", "Absent Node"));
             return dir;
+        }
+
+        /// <summary>Writes a copy of dir's DefaultProfile.dcf with the keys set (sections made where missing).</summary>
+        private static string Variant(string dir, string name, params (string Section, string Key, string Value)[] keys)
+        {
+            IniFile ini = new IniFile(Path.Combine(dir, "DefaultProfile.dcf"));
+            foreach (var key in keys)
+            {
+                if (ini.Sections[key.Section] == null)
+                {
+                    ini.Sections.Add(new IniSection(key.Section));
+                }
+                ini.Sections[key.Section].Keys.Add(new IniKey(key.Key, key.Value, ""));
+            }
+            ini.FileName = Path.Combine(dir, name);
+            ini.Save(true);
+            return ini.FileName;
         }
 
         [Fact]
@@ -113,6 +128,123 @@ namespace BridgeTest.Tests
             InFileDialog(F<FolderBrowserDialog>(form, "fbdDcf"), () => F<ToolStripMenuItem>(form, "directoryToolStripMenuItem").PerformClick(), null);
             Assert.Equal(new[] { "(0x1) Default Profile", "(0x7E) Absent Node" }, tree.Nodes[0].Nodes.Cast<TreeNode>().Select(n => n.Text).OrderBy(t => t));
             Assert.Null(grid.SelectedObject);
+            main.Close();
+        }
+    
+        [Fact]
+        public void ValidateDcfReportsAGoodAWarningAndAMalformedFile()
+        {
+            frmBridgeMain main;
+            frmCanConfiguration form = Open(out main);
+            string dir = TempDcfs();
+            string warning = Variant(dir, "Warning.dcf", ("ManufacturerObjects", "SupportedObjects", "13"));
+            string malformed = Variant(dir, "Malformed.dcf", ("ManufacturerObjects", "15", "0x200E"));
+            TextBox status = F<TextBox>(form, "txtStatus");
+            Func<string, string> validate = file =>
+            {
+                status.Clear();
+                InFileDialog(F<OpenFileDialog>(form, "ofdDcf"), () => F<Button>(form, "btnValidateDcf").PerformClick(), file);
+                return status.Text;
+            };
+
+            string good = validate(Path.Combine(dir, "DefaultProfile.dcf"));
+            Assert.StartsWith("Validating format of dcf, " + Path.Combine(dir, "DefaultProfile.dcf"), good);
+            Assert.EndsWith("Validation of dcf complete, format is valid.\r\n", good);
+            Assert.DoesNotContain("warning", good);
+            string warned = validate(warning);
+            Assert.Contains("Dcf warning...\t" + warning + ": [ManufacturerObjects] lists 14 objects, SupportedObjects says 13", warned);
+            Assert.EndsWith("format is valid.\r\n", warned);
+            string failed = validate(malformed);
+            Assert.Contains(malformed + ": object [200E] is listed but has no section", failed);
+            Assert.EndsWith("Validation of dcf complete, errors found.\r\n", failed);
+            main.Close();
+        }
+    
+        /// <summary>Opens the files through File > Open > Dcf and selects the root, so the buttons act on all of them.</summary>
+        private static void Load(frmCanConfiguration form, params string[] files)
+        {
+            InFileDialog(F<OpenFileDialog>(form, "ofdDcf"), () => F<ToolStripMenuItem>(form, "dcfToolStripMenuItem").PerformClick(),
+                string.Join(" ", files.Select(f => "\"" + f + "\"")));
+            TreeView tree = F<TreeView>(form, "treeView1");
+            tree.SelectedNode = tree.Nodes[0];
+        }
+
+        private static string Click(frmCanConfiguration form, string button)
+        {
+            TextBox status = F<TextBox>(form, "txtStatus");
+            status.Clear();
+            F<Button>(form, button).PerformClick();
+            Application.DoEvents();
+            return status.Text;
+        }
+
+        [Fact]
+        public void DifferenceScanReportsAChangedEntryAndSkipsAnAbsentNode()
+        {
+            frmBridgeMain main;
+            frmCanConfiguration form = Open(out main);
+            string dir = TempDcfs();
+            string dcf = Variant(dir, "Node1.dcf", ("2004", "ParameterValue", "0x5A"), ("2006", "ParameterValue", "-300"), ("1017", "ParameterValue", "0"));
+            Load(form, dcf, Path.Combine(dir, "Absent.dcf"));
+            EllalinCanBridge.Instance.SdoWrite(new Sdo(1, 0x2004, 0, new byte[] { 0x11 }));
+
+            string log = Click(form, "btnDifferenceScan");
+            Assert.Contains("Difference scan of node (1) started.", log);
+            Assert.Contains("[2004,0]\t(Unsigned8)", log);
+            Assert.Contains("[Expected: 0x5A, Actual: 0x11]", log);
+            Assert.Contains("Difference scan (1) found 1 differences", log);
+            Assert.Contains("Error, unable to configure node (7E) - not found on network.", log);
+            Assert.DoesNotContain("Difference scan of node (7E)", log);
+            Assert.Contains("Difference scan completed", log);
+            main.Close();
+        }
+    
+        /// <summary>Options: sets the six boxes in the dialog and presses OK.</summary>
+        private static void Options(frmCanConfiguration form, bool allowUpdate, bool saveDialog, bool includeEmpty, bool skipUnused, bool store, bool verify)
+        {
+            TestSupport.InDialog<frmCanConfigurationOptions>(() => F<ToolStripMenuItem>(form, "optionsToolStripMenuItem").PerformClick(), dialog =>
+            {
+                F<CheckBox>(dialog, "uchkAllowDcfUpdate").Checked = allowUpdate;
+                F<CheckBox>(dialog, "uchkSaveDialogOnDcfUpdate").Checked = saveDialog;
+                F<CheckBox>(dialog, "uchkUpdateEmptyParamValues").Checked = includeEmpty;
+                F<CheckBox>(dialog, "uchkSkipUnusedPdoMappingObjects").Checked = skipUnused;
+                F<CheckBox>(dialog, "uchkSaveOnConfig").Checked = store;
+                F<CheckBox>(dialog, "uchkSupportVerifyConfig").Checked = verify;
+                F<Button>(dialog, "ubtnOk").PerformClick();
+            });
+        }
+
+        [Fact]
+        public void UpdateDcfWritesTheNodeValuesIntoTheFileOrTheChosenOne()
+        {
+            frmBridgeMain main;
+            frmCanConfiguration form = Open(out main);
+            string dir = TempDcfs();
+            string dcf = Variant(dir, "Node1.dcf", ("2004", "ParameterValue", "0x5A"), ("2006", "ParameterValue", "-300"), ("1600sub1", "ParameterValue", "0x20000010"));
+            Load(form, dcf);
+            Options(form, false, false, false, false, true, false);
+            Assert.Equal(new[] { "Dcf update is disabled." }, UiPump.MessageBoxes(() => Click(form, "btnUpdateDcf")));
+
+            Options(form, true, false, false, false, true, false);
+            EllalinCanBridge.Instance.SdoWrite(new Sdo(1, 0x2004, 0, new byte[] { 0x11 }));
+            EllalinCanBridge.Instance.SdoWrite(new Sdo(1, 0x2006, 0, new byte[] { 0xFB, 0xFF }));
+            EllalinCanBridge.Instance.SdoWrite(new Sdo(1, 0x2005, 0, new byte[] { 0x07 }));
+            string log = Click(form, "btnUpdateDcf");
+            Assert.Contains("Update scan detected 2 difference(s) from node (1)", log);
+            IniFile file = new IniFile(dcf);
+            Assert.Equal("0x11", file.Sections["2004"].Keys["ParameterValue"].Value);
+            Assert.Equal("-5", file.Sections["2006"].Keys["ParameterValue"].Value);
+            Assert.Equal("0x20000010", file.Sections["1600sub1"].Keys["ParameterValue"].Value);
+            Assert.Null(file.Sections["2005"].Keys["ParameterValue"]);
+
+            // Empty values included, to a file chosen in the save dialog: 2005 gains its value in hex.
+            Options(form, true, true, true, false, true, false);
+            string chosen = Path.Combine(dir, "Chosen.dcf");
+            InFileDialog(F<SaveFileDialog>(form, "sfdUpdateDcf"), () => Click(form, "btnUpdateDcf"), chosen);
+            file = new IniFile(chosen);
+            Assert.Equal("0x7", file.Sections["2005"].Keys["ParameterValue"].Value);
+            Assert.Equal("0x11", file.Sections["2004"].Keys["ParameterValue"].Value);
+            Assert.Null(new IniFile(dcf).Sections["2005"].Keys["ParameterValue"]);
             main.Close();
         }
     }
