@@ -5,6 +5,7 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Ellalin.Metrology.Can.Configuration;
+using Ellalin.Metrology.Can.DS301;
 using Ellalin.Metrology.Can.EllalinCan.Bridge;
 using Ellalin.Metrology.Common;
 using Ellalin.Metrology.Common.Settings;
@@ -245,6 +246,129 @@ namespace BridgeTest.Tests
             Assert.Equal("0x7", file.Sections["2005"].Keys["ParameterValue"].Value);
             Assert.Equal("0x11", file.Sections["2004"].Keys["ParameterValue"].Value);
             Assert.Null(new IniFile(dcf).Sections["2005"].Keys["ParameterValue"]);
+            main.Close();
+        }
+    
+        private static byte[] Node(ushort index, byte subIndex)
+        {
+            return TestSupport.Bridge1.GetDeviceValue(1, index, subIndex);
+        }
+
+        [Fact]
+        public void ConfigureWritesTheDcfValuesAndStoresThemWhenAsked()
+        {
+            frmBridgeMain main;
+            frmCanConfiguration form = Open(out main);
+            string dcf = Variant(TempDcfs(), "Node1.dcf", ("2004", "ParameterValue", "0x22"), ("2006", "ParameterValue", "-7"),
+                ("200C", "ParameterValue", "Config"), ("2007", "ParameterValue", "5"), ("1A00sub0", "ParameterValue", "1"), ("1A00sub1", "ParameterValue", "0x20040008"));
+            Load(form, dcf);
+            Options(form, false, false, false, false, false, false);
+            string log = Click(form, "btnConfigure");
+            Assert.Contains("Store Parameters: False", log);
+            Assert.Contains("Node (1): 5 entries written.", log);
+            Assert.Contains("Configuration of node (1) completed", log);
+            Assert.Equal(new byte[] { 0x22 }, Node(0x2004, 0));
+            Assert.Equal(new byte[] { 0xF9, 0xFF }, Node(0x2006, 0));
+            Assert.Equal("Config", System.Text.Encoding.ASCII.GetString(Node(0x200C, 0)));
+            Assert.Equal(BitConverter.GetBytes(0x20040008), Node(0x1A00, 1));
+            Assert.Equal(BitConverter.GetBytes(-100000), Node(0x2007, 0));
+            EllalinCanBridge.Instance.SetNodeState(1, NmtCommand.ResetNode);
+            Assert.True(UiPump.Until(() => Node(0x2004, 0)[0] == 0x5A));
+
+            Options(form, false, false, false, false, true, false);
+            log = Click(form, "btnConfigure");
+            Assert.Contains("Node (1): parameters stored.", log);
+            EllalinCanBridge.Instance.SetNodeState(1, NmtCommand.ResetNode);
+            Assert.False(UiPump.Until(() => Node(0x2004, 0)[0] != 0x22, 300));
+            Assert.Equal(new byte[] { 0xF9, 0xFF }, Node(0x2006, 0));
+            main.Close();
+        }
+
+        [Fact]
+        public void OptionsPersistAndTheScanSkipsUnusedMappingEntriesOnlyWhenAsked()
+        {
+            frmBridgeMain main;
+            frmCanConfiguration form = Open(out main);
+            Options(form, true, false, true, true, false, true);
+            bool[] shown = null;
+            TestSupport.InDialog<frmCanConfigurationOptions>(() => F<ToolStripMenuItem>(form, "optionsToolStripMenuItem").PerformClick(), dialog =>
+                shown = new[] { "uchkAllowDcfUpdate", "uchkSaveDialogOnDcfUpdate", "uchkUpdateEmptyParamValues", "uchkSkipUnusedPdoMappingObjects", "uchkSaveOnConfig", "uchkSupportVerifyConfig" }
+                    .Select(box => F<CheckBox>(dialog, box).Checked).ToArray());
+            Assert.Equal(new[] { true, false, true, true, false, true }, shown);
+            string saved = File.ReadAllText(Settings.FileName);
+            Assert.Contains("skipUnusedPdoMappingObjects", saved);
+            Assert.Contains("supportVerifyConfiguration", saved);
+
+            // The node maps one object where its DCF says two; the second mapping entry then is unused.
+            string dcf = Variant(TempDcfs(), "Node1.dcf", ("1600sub0", "ParameterValue", "2"), ("1600sub2", "ParameterValue", "0x20010020"));
+            Load(form, dcf);
+            EllalinCanBridge.Instance.SdoWrite(new Sdo(1, 0x1600, 0, new byte[] { 0 }));
+            EllalinCanBridge.Instance.SdoWrite(new Sdo(1, 0x1600, 2, new byte[4]));
+            EllalinCanBridge.Instance.SdoWrite(new Sdo(1, 0x1600, 0, new byte[] { 1 }));
+            string log = Click(form, "btnDifferenceScan");
+            Assert.Contains("found 1 differences", log);
+            Assert.DoesNotContain("[1600,2]", log);
+            Options(form, true, false, true, false, false, true);
+            log = Click(form, "btnDifferenceScan");
+            Assert.Contains("found 2 differences", log);
+            Assert.Contains("[1600,2]", log);
+            main.Close();
+        }
+
+        [Fact]
+        public void ApplyToLimitsScanAndConfigurationToTheCheckedCategory()
+        {
+            frmBridgeMain main;
+            frmCanConfiguration form = Open(out main);
+            string dcf = Variant(TempDcfs(), "Node1.dcf", ("1800sub2", "ParameterValue", "0xFF"), ("2004", "ParameterValue", "0x5A"), ("1017", "ParameterValue", "0"));
+            Load(form, dcf);
+            Options(form, false, false, false, false, false, false);
+            foreach (string box in new[] { "StandardizedIndicesCheckBox", "ManufacturerIndicesCheckBox", "SdoIndicesCheckBox", "NormalCommIndicesCheckBox", "PdoMapIndicesCheckBox", "RPdoCommIndicesCheckBox" })
+            {
+                F<CheckBox>(form, box).Checked = false;
+            }
+            Assert.False(F<CheckBox>(form, "SdoServerIndicesCheckBox").Enabled);
+            Assert.True(F<CheckBox>(form, "TPdoCommIndicesCheckBox").Checked);
+            EllalinCanBridge.Instance.SdoWrite(new Sdo(1, 0x1800, 2, new byte[] { 0xFE }));
+            EllalinCanBridge.Instance.SdoWrite(new Sdo(1, 0x2004, 0, new byte[] { 0x11 }));
+            EllalinCanBridge.Instance.SdoWrite(new Sdo(1, 0x1017, 0, new byte[] { 100, 0 }));
+
+            string log = Click(form, "btnDifferenceScan");
+            Assert.Contains("[1800,2]", log);
+            Assert.Contains("found 1 differences", log);
+            log = Click(form, "btnConfigure");
+            Assert.Contains("Node (1): 1 entries written.", log);
+            Assert.Equal(new byte[] { 0xFF }, Node(0x1800, 2));
+            Assert.Equal(new byte[] { 0x11 }, Node(0x2004, 0));
+            Assert.Equal(new byte[] { 100, 0 }, Node(0x1017, 0));
+            main.Close();
+        }
+    
+        [Fact]
+        public void AnEntryTheNodeLacksIsLoggedByTheScanAndStopsTheConfigurationWhenNotContinued()
+        {
+            frmBridgeMain main;
+            frmCanConfiguration form = Open(out main);
+            string dcf = Variant(TempDcfs(), "Node1.dcf", ("ManufacturerObjects", "SupportedObjects", "15"), ("ManufacturerObjects", "15", "0x2FFF"),
+                ("2FFF", "ParameterName", "Missing"), ("2FFF", "DataType", "0x0005"), ("2FFF", "AccessType", "rw"), ("2FFF", "ParameterValue", "1"),
+                ("2004", "ParameterValue", "0x33"));
+            Load(form, dcf);
+            Options(form, false, false, false, false, true, false);
+            string log = Click(form, "btnDifferenceScan");
+            Assert.Contains("Error scanning [2FFF,0] (Missing): SDO read of node 0x1 entry 0x2FFFsub0 failed: Aborted 0x06020000", log);
+            Assert.Contains("found 1 differences", log);
+
+            List<string> asked = null;
+            asked = UiPump.MessageBoxes(() => log = Click(form, "btnConfigure"));
+            Assert.Contains("Error writing [2FFF,0] (Missing)", asked.Single());
+            Assert.EndsWith("Do you wish to continue?", asked.Single());
+            Assert.Contains("Configuration error, aborting configuration of node (1).", log);
+            Assert.DoesNotContain("parameters stored", log);
+            Assert.Equal(new byte[] { 0x33 }, Node(0x2004, 0));
+
+            EllalinCanBridge.Instance.SetNodeState(1, NmtCommand.EnterStopped);
+            log = Click(form, "btnDifferenceScan");
+            Assert.Contains("Network scanning error, aborting configuration of node (1).", log);
             main.Close();
         }
     }
