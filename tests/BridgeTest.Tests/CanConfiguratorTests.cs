@@ -275,8 +275,9 @@ namespace BridgeTest.Tests
             EllalinCanBridge.Instance.SetNodeState(1, NmtCommand.ResetNode);
             Assert.True(UiPump.Until(() => Node(0x2004, 0)[0] == 0x5A));
 
-            Options(form, false, false, false, false, true, false);
+            Options(form, false, false, false, false, true, true);
             log = Click(form, "btnConfigure");
+            Assert.Contains("Node (1) has no verify configuration object (0x1020); date and time not written.", log);
             Assert.Contains("Node (1): parameters stored.", log);
             EllalinCanBridge.Instance.SetNodeState(1, NmtCommand.ResetNode);
             Assert.False(UiPump.Until(() => Node(0x2004, 0)[0] != 0x22, 300));
