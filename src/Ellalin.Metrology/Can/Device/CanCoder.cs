@@ -110,8 +110,10 @@ namespace Ellalin.Metrology.Can.Device
             set { WriteUnsigned(Encoder2PresetIndex, 0, value, 4); }
         }
 
+        /// <summary>Starts the node, so that it reports its changes in TPDOs, and reads its values.</summary>
         public void Initialize()
         {
+            Bridge.SetNodeState(NodeId, NmtCommand.StartRemoteNode);
             statusRegister = ReadUnsigned(StatusRegisterIndex, 0, 4);
             CaptureBufferStatus = (CanCoderCaptureBufferStatus)ReadUnsigned(CaptureBufferStatusIndex, 0, 1);
             captureBufferSize = (int)ReadUnsigned(CaptureBufferCountIndex, 0, 2);

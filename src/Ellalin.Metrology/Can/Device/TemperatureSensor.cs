@@ -56,8 +56,10 @@ namespace Ellalin.Metrology.Can.Device
             }
         }
 
+        /// <summary>Starts the node, so that it reports its changes in TPDOs, and reads its values.</summary>
         public void Initialize()
         {
+            Bridge.SetNodeState(NodeId, NmtCommand.StartRemoteNode);
             SetTemperature(ReadSigned(TemperatureIndex, (byte)currentChannel, 2) / DigitsPerDegree);
         }
 

@@ -41,8 +41,10 @@ namespace Ellalin.Metrology.Can.Device
             }
         }
 
+        /// <summary>Starts the node, so that it reports its changes in TPDOs, and reads its values.</summary>
         public void Initialize()
         {
+            Bridge.SetNodeState(NodeId, NmtCommand.StartRemoteNode);
             double value = ReadSigned(TemperatureIndex, 0, 2) / DigitsPerDegree;
             if (SetTemperature(value))
             {

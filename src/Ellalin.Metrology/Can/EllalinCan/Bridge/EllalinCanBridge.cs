@@ -261,15 +261,31 @@ namespace Ellalin.Metrology.Can.EllalinCan.Bridge
                 SimulatedBridge receiving = bridge;
                 var bridgeError = receiving == null ? BridgeErrorCode.None : (BridgeErrorCode)receiving.LastError;
                 var emergency = new Emergency((byte)(cobId & 0x7F), new EmcyMessage(data), bridgeError);
-                EllalinCanEmcyReceived(this, new EllalinCanEmcyReceivedEventArgs(emergency));
+                Raise(EllalinCanEmcyReceived, new EllalinCanEmcyReceivedEventArgs(emergency));
             }
             else if (IsPdo(cobId) && PdoReceived != null)
             {
-                PdoReceived(this, new PdoReceivedEventArgs(new Pdo(cobId, data)));
+                Raise(PdoReceived, new PdoReceivedEventArgs(new Pdo(cobId, data)));
             }
             if (FrameReceived != null)
             {
                 FrameReceived(cobId, data);
+            }
+        }
+
+        /// <summary>Hands e to each handler in turn: one that fails (a closed window's) keeps it from no other.</summary>
+        private void Raise<T>(EventHandler<T> handlers, T e) where T : EventArgs
+        {
+            foreach (EventHandler<T> handler in handlers.GetInvocationList())
+            {
+                try
+                {
+                    handler(this, e);
+                }
+                catch (Exception ex)
+                {
+                    log4net.LogManager.GetLogger(typeof(EllalinCanBridge)).Error("Bridge event handler failed", ex);
+                }
             }
         }
     }
