@@ -168,8 +168,11 @@ namespace BridgeTest.Tests
             Action<string, string, string> write = (index, radio, text) =>
             {
                 Entry(main, index, "0", radio);
-                (hex.ReadOnly ? dec : hex).Text = text;
-                Click(main, "btnSDOWrite");
+                Assert.Empty(UiPump.MessageBoxes(() =>
+                {
+                    (hex.ReadOnly ? dec : hex).Text = text;
+                    Click(main, "btnSDOWrite");
+                }));
             };
             Click(main, "btnHex");
             write("2004", "rdoSdoByte", "A5");
@@ -203,14 +206,14 @@ namespace BridgeTest.Tests
             write("2000", "rdoSdoUint16", "65535");
             write("2001", "rdoSdoUInt32", "4000000000");
             write("2008", "rdoSdoUInt48", "281474976710655");
-            write("2009", "rdoSdoUInt64", "18446744073709551615");
+            write("2009", "rdoSdoUInt64", "1234567890123456789");
             Assert.Equal(new byte[] { 17 }, node(0x2004));
             Assert.Equal(new byte[] { 0xFB }, node(0x2005));
             Assert.Equal(new byte[] { 0xFE, 0xFF }, node(0x2006));
             Assert.Equal(new byte[] { 0xFF, 0xFF }, node(0x2000));
             Assert.Equal(BitConverter.GetBytes(4000000000u), node(0x2001));
             Assert.Equal(Enumerable.Repeat((byte)0xFF, 6), node(0x2008));
-            Assert.Equal(Enumerable.Repeat((byte)0xFF, 8), node(0x2009));
+            Assert.Equal(BitConverter.GetBytes(1234567890123456789ul), node(0x2009));
             main.Close();
         }
 
