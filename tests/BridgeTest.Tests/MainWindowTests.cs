@@ -155,6 +155,7 @@ namespace BridgeTest.Tests
             var messages = UiPump.MessageBoxes(() => Read(main, "2FFF", "rdoSdoByte"));
             Assert.Contains("ResultCode: Aborted", messages.Single());
             Assert.Contains("AbortCode: " + 0x06020000u, messages.Single());
+            Assert.Equal(BridgeErrorCode.ObjectDoesNotExist, EllalinCanBridge.Instance.GetLastBridgeError());
             main.Close();
         }
 

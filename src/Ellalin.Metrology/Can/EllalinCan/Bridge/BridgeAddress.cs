@@ -102,10 +102,15 @@ namespace Ellalin.Metrology.Can.EllalinCan.Bridge
         Software = 2
     }
 
-    /// <summary>The last error the bridge recorded.</summary>
-    public enum BridgeErrorCode
+    /// <summary>The last error the bridge recorded: the CiA 301 abort code of its last failed SDO.</summary>
+    public enum BridgeErrorCode : uint
     {
         None = 0,
-        SdoTimeout = 1
+        SdoTimeout = 0x05040000,
+        ReadOfWriteOnly = 0x06010001,
+        WriteToReadOnly = 0x06010002,
+        ObjectDoesNotExist = 0x06020000,
+        LengthMismatch = 0x06070010,
+        SubIndexDoesNotExist = 0x06090011
     }
 }
