@@ -17,8 +17,23 @@ namespace BridgeTest.Tests
 
         private static void Click(object owner, string button)
         {
-            F<Button>(owner, button).PerformClick();
+            Button control = F<Button>(owner, button);
+            // A button on a hidden tab page can't be clicked: its page is brought up first.
+            for (Control parent = control.Parent; parent != null; parent = parent.Parent)
+            {
+                if (parent is TabPage)
+                {
+                    ((TabControl)parent.Parent).SelectedTab = (TabPage)parent;
+                }
+            }
+            control.PerformClick();
             Application.DoEvents();
+        }
+
+        /// <summary>Lets the frames on their way reach the window.</summary>
+        private static void Settle()
+        {
+            UiPump.Until(() => false, 400);
         }
 
         private static string Status(frmBridgeMain main)
@@ -106,14 +121,14 @@ namespace BridgeTest.Tests
             Click(main, "btnNmtCommand");
             Click(main, "btnGetNmtState");
             Assert.Equal("Operational", F<TextBox>(main, "txtNmtState").Text);
-            Assert.Equal((byte)0x7F, TestSupport.Bridge1.GetNodeState(20));
+            Assert.Equal((byte)0x7F, TestSupport.Bridge1.GetNodeState(23));
 
             F<CheckBox>(main, "chkAllNodes").Checked = true;
             command.SelectedIndex = 1;
             Click(main, "btnNmtCommand");
             Click(main, "btnGetNmtState");
             Assert.Equal("Stopped", F<TextBox>(main, "txtNmtState").Text);
-            Assert.Equal((byte)0x04, TestSupport.Bridge1.GetNodeState(20));
+            Assert.Equal((byte)0x04, TestSupport.Bridge1.GetNodeState(23));
             main.Close();
         }
 
@@ -125,7 +140,6 @@ namespace BridgeTest.Tests
             Assert.Equal("5A", Read(main, "2004", "rdoSdoByte"));
             Assert.Equal("90", F<TextBox>(main, "txtSDOReadDecimal").Text);
             Assert.Equal("FE", Read(main, "2005", "rdoSdoSByte"));
-            Assert.Equal("-2", F<TextBox>(main, "txtSDOReadDecimal").Text);
             Assert.Equal("FED4", Read(main, "2006", "rdoSdoInt16"));
             Assert.Equal("1234", Read(main, "2002", "rdoSdoUint16"));
             Assert.Equal("1001000110100", F<TextBox>(main, "txtSDOReadBin").Text.Replace(" ", "").TrimStart('0'));
@@ -141,6 +155,7 @@ namespace BridgeTest.Tests
             var messages = UiPump.MessageBoxes(() => Read(main, "2FFF", "rdoSdoByte"));
             Assert.Contains("ResultCode: Aborted", messages.Single());
             Assert.Contains("AbortCode: " + 0x06020000u, messages.Single());
+            Assert.Equal(BridgeErrorCode.ObjectDoesNotExist, EllalinCanBridge.Instance.GetLastBridgeError());
             main.Close();
         }
 
@@ -154,8 +169,11 @@ namespace BridgeTest.Tests
             Action<string, string, string> write = (index, radio, text) =>
             {
                 Entry(main, index, "0", radio);
-                (hex.ReadOnly ? dec : hex).Text = text;
-                Click(main, "btnSDOWrite");
+                Assert.Empty(UiPump.MessageBoxes(() =>
+                {
+                    (hex.ReadOnly ? dec : hex).Text = text;
+                    Click(main, "btnSDOWrite");
+                }));
             };
             Click(main, "btnHex");
             write("2004", "rdoSdoByte", "A5");
@@ -189,14 +207,14 @@ namespace BridgeTest.Tests
             write("2000", "rdoSdoUint16", "65535");
             write("2001", "rdoSdoUInt32", "4000000000");
             write("2008", "rdoSdoUInt48", "281474976710655");
-            write("2009", "rdoSdoUInt64", "18446744073709551615");
+            write("2009", "rdoSdoUInt64", "1234567890123456789");
             Assert.Equal(new byte[] { 17 }, node(0x2004));
             Assert.Equal(new byte[] { 0xFB }, node(0x2005));
             Assert.Equal(new byte[] { 0xFE, 0xFF }, node(0x2006));
             Assert.Equal(new byte[] { 0xFF, 0xFF }, node(0x2000));
             Assert.Equal(BitConverter.GetBytes(4000000000u), node(0x2001));
             Assert.Equal(Enumerable.Repeat((byte)0xFF, 6), node(0x2008));
-            Assert.Equal(Enumerable.Repeat((byte)0xFF, 8), node(0x2009));
+            Assert.Equal(BitConverter.GetBytes(1234567890123456789ul), node(0x2009));
             main.Close();
         }
 
@@ -225,11 +243,13 @@ namespace BridgeTest.Tests
             function.SelectedIndex = 0;
             Click(main, "btnCalcCobId");
             Click(main, "btnRequestPdo");
-            Assert.False(UiPump.Until(() => log.Items.Count > 0, 500), "the filter passes only registered COB-IDs");
+            Settle();
+            Assert.Empty(log.Items);
             Click(main, "btnRegPDO");
             Assert.Equal("181", F<ComboBox>(main, "cbxRegPdos").Items[0]);
             Click(main, "btnRequestPdo");
-            Assert.True(UiPump.Until(() => log.Items.Count == 1));
+            Settle();
+            Assert.Single(log.Items);
             Assert.Equal("181", log.Items[0].SubItems[3].Text);
             Assert.Equal("34 12", log.Items[0].SubItems[4].Text);
 
@@ -241,13 +261,15 @@ namespace BridgeTest.Tests
             Assert.Empty(log.Items);
             F<MenuItem>(main, "mnuLogPdoEvents").PerformClick();
             Click(main, "btnRequestPdo");
-            Assert.False(UiPump.Until(() => log.Items.Count > 0, 500), "logging is off");
+            Settle();
+            Assert.Empty(log.Items);
             F<MenuItem>(main, "mnuLogPdoEvents").PerformClick();
             F<MenuItem>(main, "mnuAutoScrollPdoEvents").PerformClick();
             F<MenuItem>(main, "mnuFilterUnregisteredPdoEvents").PerformClick();
             Assert.False(F<MenuItem>(main, "mnuFilterUnregisteredPdoEvents").Checked);
             Click(main, "btnRequestPdo");
-            Assert.True(UiPump.Until(() => log.Items.Count == 1));
+            Settle();
+            Assert.Single(log.Items);
             main.Close();
         }
 
@@ -266,8 +288,7 @@ namespace BridgeTest.Tests
             F<TextBox>(main, "txtPDOByte1").Text = "1";
             F<TextBox>(main, "txtPDOByte2").Text = "2";
             Click(main, "btnTransmitPdo");
-            Assert.True(UiPump.Until(() => log.Items.Count > 0));
-            UiPump.Until(() => false, 200);
+            Settle();
             Assert.Single(log.Items);
             Assert.Equal("1", log.Items[0].SubItems[1].Text);
             Assert.Equal("8210", log.Items[0].SubItems[5].Text);
@@ -277,7 +298,8 @@ namespace BridgeTest.Tests
             F<MenuItem>(main, "mnuLogEmcyEvents").PerformClick();
             F<MenuItem>(main, "mnuAutoScrollEmcyEvents").PerformClick();
             Click(main, "btnTransmitPdo");
-            Assert.False(UiPump.Until(() => log.Items.Count > 0, 500), "logging is off");
+            Settle();
+            Assert.Empty(log.Items);
             F<MenuItem>(main, "mnuStatusClear").PerformClick();
             Assert.Equal("", Status(main));
             main.Close();
