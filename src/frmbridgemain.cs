@@ -1946,9 +1946,7 @@ namespace BridgeTest
 		private void frmCANBridgeTest_Closed(object sender, System.EventArgs e)
 		{
 			// The bridge connection is closed when the main window goes away, since the shared
-			// bridge outlives this form's controls. This form's handlers come off the bridge as well.
-			ellalinCanBridge.EllalinCanEmcyReceived -= this.ellalinCanBridge_EllalinCanEmcyReceived;
-			ellalinCanBridge.PdoReceived -= this.ellalinCanBridge_PdoReceived;
+			// bridge outlives this form's controls.
 			if (ellalinCanBridge.IsConnected)
 			{
 				try
