@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using BridgeTest.Controls;
 using BridgeTest.Stubs;
@@ -42,6 +43,13 @@ namespace BridgeTest.Tests
             {
                 EllalinCanBridge.Instance.Disconnect();
             }
+            // Main windows of earlier tests stay subscribed to the one bridge's events, and the first
+            // of them that throws (its handle is gone) keeps the frame from later handlers. The
+            // program has one main window for its whole run, so each test starts with none.
+            foreach (string name in new[] { "PdoReceived", "EllalinCanEmcyReceived" })
+            {
+                typeof(EllalinCanBridge).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).SetValue(EllalinCanBridge.Instance, null);
+            }
             SimulatedBridgeApi.Load(NetworkFile);
             var main = new frmBridgeMain();
             main.Show();
@@ -72,7 +80,7 @@ namespace BridgeTest.Tests
             EventHandler actor = null;
             actor = (s, e) =>
             {
-                T dialog = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
+                T dialog = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible && f.Modal);
                 if (dialog == null || done)
                 {
                     return;
