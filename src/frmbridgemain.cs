@@ -1947,8 +1947,6 @@ namespace BridgeTest
 		{
 			// The bridge connection is closed when the main window goes away, since the shared
 			// bridge outlives this form's controls.
-			ellalinCanBridge.EllalinCanEmcyReceived -= this.ellalinCanBridge_EllalinCanEmcyReceived;
-			ellalinCanBridge.PdoReceived -= this.ellalinCanBridge_PdoReceived;
 			if (ellalinCanBridge.IsConnected)
 			{
 				try
