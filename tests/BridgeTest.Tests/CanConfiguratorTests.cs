@@ -83,7 +83,7 @@ namespace BridgeTest.Tests
         /// <summary>A fresh folder with a copy of the stand-in's DefaultProfile.dcf and of Absent.dcf (node 0x7E, not on the bus).</summary>
         private static string TempDcfs()
         {
-            string dir = Path.Combine(Path.GetTempPath(), "cfg-" + Guid.NewGuid().ToString("N"));
+            string dir = Path.Combine(TestSupport.TempFolder, "cfg-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(dir);
             File.Copy(UiPump.RepoPath("stubs/dcf/DefaultProfile.dcf"), Path.Combine(dir, "DefaultProfile.dcf"));
             Variant(dir, "Absent.dcf", ("DeviceComissioning", "NodeID", "0x7E"), ("DeviceInfo", "ProductName", "Absent Node"));

@@ -61,7 +61,7 @@ namespace BridgeTest.Tests
         {
             frmBridgeMain main;
             frmDualTurret window = Open(out main);
-            string bad = Path.Combine(Path.GetTempPath(), "turret-bad-" + Guid.NewGuid() + ".dcf");
+            string bad = Path.Combine(TestSupport.TempFolder, "turret-bad-" + Guid.NewGuid() + ".dcf");
             File.WriteAllText(bad, "[MandatoryObjects]\nSupportedObjects=1\n1=0x1000\n");
             var messages = UiPump.MessageBoxes(() => Create(window, bad));
             File.Delete(bad);

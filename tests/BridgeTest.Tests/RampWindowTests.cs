@@ -98,7 +98,7 @@ namespace BridgeTest.Tests
 
         private static string TempFile(string text)
         {
-            string path = Path.Combine(Path.GetTempPath(), "ramp-" + Guid.NewGuid().ToString("N") + ".txt");
+            string path = Path.Combine(TestSupport.TempFolder, "ramp-" + Guid.NewGuid().ToString("N") + ".txt");
             if (text != null)
             {
                 File.WriteAllText(path, text);

@@ -25,6 +25,15 @@ namespace BridgeTest.Tests
             KnownFolders.Initialize("Ellalin", "BridgeTest");
         }
 
+        /// <summary>
+        /// A folder of the test run's own for the files the tests make: the file dialogs show only
+        /// these (Mono's dialog can hang making thumbnails of pictures in a shared folder).
+        /// </summary>
+        public static string TempFolder
+        {
+            get { return Directory.CreateDirectory(Path.Combine(Environment.GetEnvironmentVariable("XDG_CONFIG_HOME"), "files")).FullName; }
+        }
+
         public static string NetworkFile
         {
             get { return UiPump.RepoPath("stubs/network.ini"); }

@@ -1,6 +1,5 @@
 using System;
 using Ellalin.Metrology.Can.DS301;
-using Ellalin.Metrology.Can.Network;
 
 namespace Ellalin.Metrology.Can.Device
 {
@@ -8,7 +7,7 @@ namespace Ellalin.Metrology.Can.Device
     /// The objective turret of a dual turret node. The node sends its state and actual position in
     /// TPDO1; a desired position written to it starts a move that the node confirms there.
     /// </summary>
-    public class DTObjectiveTurret : CanDevice
+    public class DTObjectiveTurret : DualTurretAxis<ObjectiveTurretState>
     {
         public const ushort StateIndex = 0x2000;
         public const ushort ActualPositionIndex = 0x2001;
@@ -16,26 +15,17 @@ namespace Ellalin.Metrology.Can.Device
         public const ushort JogClockwiseIndex = 0x2003;
         public const ushort MotorizedIndex = 0x2004;
         public const ushort PositionsIndex = 0x2005;
-        public const ushort SupplyVoltageIndex = 0x2200;
         public const ushort MotorCurrentIndex = 0x2201;
 
         /// <summary>TPDO1 maps the state byte, then the actual position byte.</summary>
         private const int StateTpdo = 1;
 
-        private readonly object sync = new object();
-        private ObjectiveTurretState state;
-        private int position = -1;
-
         public DTObjectiveTurret(IDS301Device node)
-            : base(node)
+            : base(node, StateTpdo, StateIndex, ActualPositionIndex)
         {
         }
 
         public event EventHandler<ObjectiveTurretStateChangedEventArgs> StateChanged;
-
-        public event EventHandler<TurretPositionChangedEventArgs> PositionChanged;
-
-        public TurretConfiguration TurretConfiguration { get; private set; }
 
         /// <summary>
         /// Starts the node if it is not operational, then reads the configuration, the state and
@@ -43,37 +33,15 @@ namespace Ellalin.Metrology.Can.Device
         /// </summary>
         public void Initialize()
         {
-            // The node sends its state and position in TPDOs, which it does only while operational.
-            if (NmtState != NodeState.Operational)
-            {
-                Bridge.SetNodeState(NodeId, NmtCommand.StartRemoteNode);
-                CanOpenNetwork.WaitUntilNmtState(this, NodeState.Operational, 2000);
-            }
-            TurretConfiguration = new TurretConfiguration(ReadUnsigned(MotorizedIndex, 0, 1) != 0,
-                (int)ReadUnsigned(PositionsIndex, 0, 1));
-            UpdateState((byte)ReadUnsigned(StateIndex, 0, 1));
-            UpdatePosition((int)ReadUnsigned(ActualPositionIndex, 0, 1));
+            StartAndReadConfiguration(MotorizedIndex, PositionsIndex);
+            ReadState();
+            GetActualPosition();
         }
 
         /// <summary>The state as the node reports it now.</summary>
         public ObjectiveTurretState ObjectiveTurretDeviceState
         {
-            get
-            {
-                UpdateState((byte)ReadUnsigned(StateIndex, 0, 1));
-                lock (sync)
-                {
-                    return state;
-                }
-            }
-        }
-
-        /// <summary>The position (1 to Positions) that the node reports now.</summary>
-        public int GetActualPosition()
-        {
-            int actual = (int)ReadUnsigned(ActualPositionIndex, 0, 1);
-            UpdatePosition(actual);
-            return actual;
+            get { return ReadState(); }
         }
 
         /// <summary>Sends the turret to a position, 1 to TurretConfiguration.Positions.</summary>
@@ -93,60 +61,23 @@ namespace Ellalin.Metrology.Can.Device
             WriteUnsigned(JogClockwiseIndex, 0, 1, 1);
         }
 
-        /// <summary>The 12 V supply as the node measures it, in mV.</summary>
-        public int Get12VActualVoltage()
-        {
-            return (int)ReadUnsigned(SupplyVoltageIndex, 0, 2);
-        }
-
         /// <summary>The objective motor's current, in mA.</summary>
         public int GetMotorCurrent()
         {
             return (int)ReadUnsigned(MotorCurrentIndex, 0, 2);
         }
 
-        protected override void OnTpdo(int number, byte[] data)
+        protected override ObjectiveTurretState CreateState(byte flags)
         {
-            if (number != StateTpdo || data.Length < 2)
-            {
-                return;
-            }
-            UpdateState(data[0]);
-            UpdatePosition(data[1]);
+            return new ObjectiveTurretState(flags);
         }
 
-        private void UpdateState(byte flags)
+        protected override void OnStateChanged(ObjectiveTurretState newState)
         {
-            ObjectiveTurretState newState;
-            lock (sync)
-            {
-                if (state != null && state.Flags == flags)
-                {
-                    return;
-                }
-                newState = state = new ObjectiveTurretState(flags);
-            }
             var handler = StateChanged;
             if (handler != null)
             {
                 handler(this, new ObjectiveTurretStateChangedEventArgs(newState));
-            }
-        }
-
-        private void UpdatePosition(int newPosition)
-        {
-            lock (sync)
-            {
-                if (position == newPosition)
-                {
-                    return;
-                }
-                position = newPosition;
-            }
-            var handler = PositionChanged;
-            if (handler != null)
-            {
-                handler(this, new TurretPositionChangedEventArgs(newPosition));
             }
         }
     }

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using Ellalin.Metrology.Can.DS301;
-using Ellalin.Metrology.Can.Network;
 
 namespace Ellalin.Metrology.Can.Device
 {
@@ -10,7 +9,7 @@ namespace Ellalin.Metrology.Can.Device
     /// TPDO2; a position written to it starts a move that the node confirms there. The encoder
     /// table names the tube at each position.
     /// </summary>
-    public class DTZoomTurret : CanDevice
+    public class DTZoomTurret : DualTurretAxis<ZoomTurretState>
     {
         public const ushort StateIndex = 0x2100;
         public const ushort ActualPositionIndex = 0x2101;
@@ -20,28 +19,19 @@ namespace Ellalin.Metrology.Can.Device
         public const ushort MotorizedIndex = 0x2105;
         public const ushort PositionsIndex = 0x2106;
         public const ushort EncoderTableIndex = 0x2107;
-        public const ushort SupplyVoltageIndex = 0x2200;
         public const ushort ZoomMotorCurrentIndex = 0x2202;
 
         /// <summary>TPDO2 maps the state byte, then the actual position byte.</summary>
         private const int StateTpdo = 2;
 
-        private readonly object sync = new object();
-        private ZoomTurretState state;
-        private int position = -1;
-
         public DTZoomTurret(IDS301Device node)
-            : base(node)
+            : base(node, StateTpdo, StateIndex, ActualPositionIndex)
         {
         }
 
         public event EventHandler<ZoomTurretStateChangedEventArgs> StateChanged;
 
-        public event EventHandler<TurretPositionChangedEventArgs> PositionChanged;
-
         public event EventHandler<ZoomTurretPositionTableChangedEventArgs> PositionTableChanged;
-
-        public TurretConfiguration TurretConfiguration { get; private set; }
 
         /// <summary>
         /// Starts the node if it is not operational, then reads the configuration, the encoder
@@ -49,14 +39,7 @@ namespace Ellalin.Metrology.Can.Device
         /// </summary>
         public void Initialize()
         {
-            // The node sends its state and position in TPDOs, which it does only while operational.
-            if (NmtState != NodeState.Operational)
-            {
-                Bridge.SetNodeState(NodeId, NmtCommand.StartRemoteNode);
-                CanOpenNetwork.WaitUntilNmtState(this, NodeState.Operational, 2000);
-            }
-            TurretConfiguration = new TurretConfiguration(ReadUnsigned(MotorizedIndex, 0, 1) != 0,
-                (int)ReadUnsigned(PositionsIndex, 0, 1));
+            StartAndReadConfiguration(MotorizedIndex, PositionsIndex);
 
             // Sub-index 0 holds the number of rows; row n (position n) is sub-index n.
             int rows = (int)ReadUnsigned(EncoderTableIndex, 0, 1);
@@ -71,29 +54,14 @@ namespace Ellalin.Metrology.Can.Device
                 handler(this, new ZoomTurretPositionTableChangedEventArgs(table));
             }
 
-            UpdateState((byte)ReadUnsigned(StateIndex, 0, 1));
-            UpdatePosition((int)ReadUnsigned(ActualPositionIndex, 0, 1));
+            ReadState();
+            GetActualPosition();
         }
 
         /// <summary>The state as the node reports it now.</summary>
         public ZoomTurretState ZoomTurretDeviceState
         {
-            get
-            {
-                UpdateState((byte)ReadUnsigned(StateIndex, 0, 1));
-                lock (sync)
-                {
-                    return state;
-                }
-            }
-        }
-
-        /// <summary>The position that the node reports now.</summary>
-        public int GetActualPosition()
-        {
-            int actual = (int)ReadUnsigned(ActualPositionIndex, 0, 1);
-            UpdatePosition(actual);
-            return actual;
+            get { return ReadState(); }
         }
 
         /// <summary>Moves the zoom turret to an absolute position.</summary>
@@ -118,60 +86,23 @@ namespace Ellalin.Metrology.Can.Device
             WriteUnsigned(HomeIndex, 0, 1, 1);
         }
 
-        /// <summary>The 12 V supply as the node measures it, in mV.</summary>
-        public int Get12VActualVoltage()
-        {
-            return (int)ReadUnsigned(SupplyVoltageIndex, 0, 2);
-        }
-
         /// <summary>The zoom motor's current, in mA.</summary>
         public int GetZoomMotorCurrent()
         {
             return (int)ReadUnsigned(ZoomMotorCurrentIndex, 0, 2);
         }
 
-        protected override void OnTpdo(int number, byte[] data)
+        protected override ZoomTurretState CreateState(byte flags)
         {
-            if (number != StateTpdo || data.Length < 2)
-            {
-                return;
-            }
-            UpdateState(data[0]);
-            UpdatePosition(data[1]);
+            return new ZoomTurretState(flags);
         }
 
-        private void UpdateState(byte flags)
+        protected override void OnStateChanged(ZoomTurretState newState)
         {
-            ZoomTurretState newState;
-            lock (sync)
-            {
-                if (state != null && state.Flags == flags)
-                {
-                    return;
-                }
-                newState = state = new ZoomTurretState(flags);
-            }
             var handler = StateChanged;
             if (handler != null)
             {
                 handler(this, new ZoomTurretStateChangedEventArgs(newState));
-            }
-        }
-
-        private void UpdatePosition(int newPosition)
-        {
-            lock (sync)
-            {
-                if (position == newPosition)
-                {
-                    return;
-                }
-                position = newPosition;
-            }
-            var handler = PositionChanged;
-            if (handler != null)
-            {
-                handler(this, new TurretPositionChangedEventArgs(newPosition));
             }
         }
     }

@@ -1,5 +1,4 @@
 using System;
-using System.Threading;
 using Ellalin.Metrology.Can.DS301;
 using Ellalin.Metrology.Can.ErrorTracking;
 using Ellalin.Metrology.Common;
@@ -8,8 +7,8 @@ namespace Ellalin.Metrology.Can.Device
 {
     /// <summary>
     /// A two-channel temperature sensor. The node sends both channels in TPDO1; TemperatureChanged
-    /// is raised off the window's thread (on the bridge's receive thread, or a pool thread when a
-    /// read finds a new value).
+    /// is raised on the bridge's receive thread for a TPDO, and on the reading thread when a read
+    /// finds a new value.
     /// </summary>
     public class TemperatureSensor : CanDevice
     {
@@ -50,7 +49,7 @@ namespace Ellalin.Metrology.Can.Device
                 double value = ReadSigned(TemperatureIndex, (byte)currentChannel, 2) / DigitsPerDegree;
                 if (SetTemperature(value))
                 {
-                    ThreadPool.QueueUserWorkItem(delegate { OnTemperatureChanged(value); });
+                    OnTemperatureChanged(value);
                 }
                 return value;
             }
