@@ -4,6 +4,7 @@ using System;
 using System.Collections.Generic;
 using System.Globalization;
 using System.Text;
+using Ellalin.Metrology.Can.DS301;
 
 namespace BridgeTest.Stubs
 {
@@ -152,32 +153,10 @@ namespace BridgeTest.Stubs
             foreach (string part in text.Split('+'))
             {
                 string term = part.Trim();
-                bool negative = false;
-                if (term.StartsWith("-"))
-                {
-                    negative = true;
-                    term = term.Substring(1).Trim();
-                }
-                ulong value;
-                if (term.Equals("$NODEID", StringComparison.OrdinalIgnoreCase))
-                {
-                    value = nodeId;
-                }
-                else if (term.StartsWith("0x", StringComparison.OrdinalIgnoreCase))
-                {
-                    value = UInt64.Parse(term.Substring(2), NumberStyles.HexNumber, CultureInfo.InvariantCulture);
-                }
-                else if (term.Length > 1 && term[0] == '0')
-                {
-                    value = Convert.ToUInt64(term.Substring(1), 8);
-                }
-                else
-                {
-                    value = UInt64.Parse(term, NumberStyles.None, CultureInfo.InvariantCulture);
-                }
                 unchecked
                 {
-                    sum = negative ? sum - value : sum + value;
+                    sum += term.Equals("$NODEID", StringComparison.OrdinalIgnoreCase)
+                        ? nodeId : (ulong)DictionaryEntryConverter.ParseInteger(term);
                 }
             }
             return sum;
