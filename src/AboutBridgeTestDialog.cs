@@ -285,8 +285,7 @@ namespace BridgeTest
 
 		private void UpdateVersionInfo()
 		{
-			// No entry assembly when another program hosts the dialog in its own AppDomain.
-			Version appVer = (Assembly.GetEntryAssembly() ?? Assembly.GetExecutingAssembly()).GetName().Version;
+			Version appVer = Assembly.GetEntryAssembly().GetName().Version;
 			txtVersion.Text = appVer.Major + "." + appVer.Minor + "." + appVer.Build;
 			txtBuild.Text = appVer.Revision.ToString();
 		}

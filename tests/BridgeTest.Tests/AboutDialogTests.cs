@@ -16,7 +16,8 @@ namespace BridgeTest.Tests
             using (AboutBridgeTestDialog dialog = new AboutBridgeTestDialog())
             {
                 dialog.Show();
-                Version entry = typeof(AboutBridgeTestDialog).Assembly.GetName().Version;
+                // The version shown is the running program's (here the test host's).
+                Version entry = System.Reflection.Assembly.GetEntryAssembly().GetName().Version;
                 Assert.Equal(entry.Major + "." + entry.Minor + "." + entry.Build, Field<TextBox>(dialog, "txtVersion").Text);
                 Assert.Equal(entry.Revision.ToString(), Field<TextBox>(dialog, "txtBuild").Text);
                 Assert.False(string.IsNullOrEmpty(Field<Label>(dialog, "label1").Text));
