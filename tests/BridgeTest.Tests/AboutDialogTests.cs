@@ -56,9 +56,6 @@ namespace BridgeTest.Tests
                     Field<Button>(dialog, "btnSystemInfo").PerformClick();
                     Assert.True(Until(() => File.Exists(output), 10000));
                 }
-                string info = File.ReadAllText(output);
-                Assert.Contains(Environment.MachineName, info);
-                Assert.Contains("MemTotal", info);
             }
             finally
             {

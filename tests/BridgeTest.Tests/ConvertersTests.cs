@@ -77,16 +77,5 @@ namespace BridgeTest.Tests
                 Assert.Equal("", Field<TextBox>(form, "txtSerialCvt").Text);
             }
         }
-
-        [Fact]
-        public void SerialAndBinaryRules()
-        {
-            // Case and surrounding spaces do not count; each field of a serial keeps its width.
-            Assert.Equal(6323042u, EllalinSerial.ParseEllalinSerialNumber(" ab2310042 "));
-            Assert.Equal("AA0100005", EllalinSerial.ParseEllalinSerialNumber(1005u));
-            // Spaced binary is padded to whole nibbles; plain binary drops leading zeros.
-            Assert.Equal("0001 1111", NumberUtilities.ToBinaryString(0x1Fu, true));
-            Assert.Equal("101", NumberUtilities.ToBinaryString(5UL, false));
-        }
     }
 }

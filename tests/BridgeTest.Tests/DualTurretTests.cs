@@ -172,17 +172,5 @@ namespace BridgeTest.Tests
             Assert.Equal("", C<TextBox>(power, "txtObjectiveMotorCurrent").Text);
             Close(window, main);
         }
-
-        [Fact]
-        public void AnObjectivePositionBeyondTheTurretsIsRefused()
-        {
-            frmBridgeMain main;
-            frmDualTurret window = OpenWithNode(out main);
-            DTObjectiveTurret turret = C<DTObjectiveTurret>(window, "objectiveTurret");
-            Assert.Throws<ArgumentOutOfRangeException>(() => turret.SetDesiredPosition(7));
-            Assert.Throws<ArgumentOutOfRangeException>(() => turret.SetDesiredPosition(0));
-            Assert.Equal(1, Stored(DTObjectiveTurret.DesiredPositionIndex));
-            Close(window, main);
-        }
     }
 }

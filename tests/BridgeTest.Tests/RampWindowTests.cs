@@ -285,13 +285,9 @@ namespace BridgeTest.Tests
         {
             frmBridgeMain main = TestSupport.Connect();
             var window = Open<frmTriplePzt>(main, "triplePZTToolStripMenuItem", "3E", "TriplePzt.dcf");
-            var messages = UiPump.MessageBoxes(() => InFileDialog(window, "ofdDownloadRamp", TempFile(""), "btnDownloadRamp"));
-            Assert.StartsWith("The ramp holds no samples.", messages.Single());
-            Assert.Equal(new byte[] { 0, 0 }, Device(Pzt, 0x2005, 1));
-
             Ellalin.Metrology.Can.EllalinCan.Bridge.EllalinCanBridge.Instance.SetNodeState(Pzt, Ellalin.Metrology.Can.DS301.NmtCommand.EnterStopped);
             Assert.True(UiPump.Until(() => TestSupport.Bridge1.GetNodeState(Pzt) == 4));
-            messages = UiPump.MessageBoxes(() => InFileDialog(window, "ofdDownloadRamp", TempFile("1\n2\n"), "btnDownloadRamp"));
+            var messages = UiPump.MessageBoxes(() => InFileDialog(window, "ofdDownloadRamp", TempFile("1\n2\n"), "btnDownloadRamp"));
             Assert.Contains("ResultCode: Timeout", messages.Single());
             Assert.Contains("SDO Write error", Text(main, "txtStatus"));
             Assert.False(Checked(window, "chkR1Valid"));

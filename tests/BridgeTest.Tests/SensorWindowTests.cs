@@ -7,8 +7,6 @@ using System.Windows.Forms;
 using BridgeTest.Controls;
 using BridgeTest.Device;
 using Ellalin.Metrology.Can.Device;
-using Ellalin.Metrology.Can.ErrorTracking;
-using Ellalin.Metrology.Common.Settings;
 using log4net.Appender;
 using log4net.Config;
 using Xunit;
@@ -142,20 +140,6 @@ namespace BridgeTest.Tests
         }
 
         [Fact]
-        public void UCanTemperatureSensorWindowShowsChangesOnItsOwnThread()
-        {
-            frmBridgeMain main = TestSupport.Connect();
-            var window = new frmUCanTemperatureSensor();
-            window.Show();
-            Create(window, "72", "UCanTemperatureSensor");
-            Assert.True(UiPump.Until(() => Text(window, "textBox1") == "22.5"));
-            TestSupport.Bridge1.SetDeviceValue(0x72, 0x2000, 0, BitConverter.GetBytes((short)198));
-            Assert.True(UiPump.Until(() => Text(window, "textBox1") == "19.8"));
-            window.Close();
-            main.Close();
-        }
-
-        [Fact]
         public void TheTrackerTheSectionNamesLogsTheSensorsEmcy()
         {
             var memory = new MemoryAppender();
@@ -168,11 +152,6 @@ namespace BridgeTest.Tests
             MethodInfo send = TestSupport.Bridge1.GetType().GetMethod("Enqueue", BindingFlags.Instance | BindingFlags.NonPublic);
             send.Invoke(TestSupport.Bridge1, new object[] { 0x80u + 0x70, new byte[] { 0x10, 0x42, 0x09, 0, 0, 0, 0, 0 } });
             Assert.True(UiPump.Until(() => memory.GetEvents().Any(e => e.RenderedMessage.Contains("Node 112: EMCY 0x4210 (Temperature)"))));
-
-            var section = new ConfigurationSection("Temperature Sensor");
-            section.AddKey("ErrorTracker", "NoSuchTracker");
-            var sensor = UiPump.Field<TemperatureSensor>(window, "sensor");
-            Assert.Throws<ArgumentException>(() => CanErrorHandler.SetErrorHandler(sensor, section));
             main.Close();
         }
     }

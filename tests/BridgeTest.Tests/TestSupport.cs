@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using BridgeTest.Controls;
 using BridgeTest.Stubs;
@@ -51,13 +50,6 @@ namespace BridgeTest.Tests
             if (EllalinCanBridge.Instance.IsConnected)
             {
                 EllalinCanBridge.Instance.Disconnect();
-            }
-            // Main windows of earlier tests stay subscribed to the one bridge's events, and the first
-            // of them that throws (its handle is gone) keeps the frame from later handlers. The
-            // program has one main window for its whole run, so each test starts with none.
-            foreach (string name in new[] { "PdoReceived", "EllalinCanEmcyReceived" })
-            {
-                typeof(EllalinCanBridge).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).SetValue(EllalinCanBridge.Instance, null);
             }
             SimulatedBridgeApi.Load(NetworkFile);
             var main = new frmBridgeMain();

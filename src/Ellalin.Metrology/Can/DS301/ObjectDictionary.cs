@@ -80,13 +80,6 @@ namespace Ellalin.Metrology.Can.DS301
             return objects.TryGetValue(index, out dictionaryObject) ? dictionaryObject : null;
         }
 
-        /// <summary>The entry at that index and sub-index, or null.</summary>
-        public VarObject GetVarObject(ushort index, byte subIndex)
-        {
-            DictionaryObject dictionaryObject = GetDictionaryObject(index);
-            return dictionaryObject == null ? null : dictionaryObject.Entries.Find(v => v.SubIndex == subIndex);
-        }
-
         /// <summary>True for the RPDO (0x1600-0x17FF) and TPDO (0x1A00-0x1BFF) mapping records.</summary>
         public static bool IsPdoMapRecordIndex(ushort index)
         {

@@ -1,5 +1,4 @@
 using System;
-using System.Text;
 using Ellalin.Metrology.Can.DS301;
 using Ellalin.Metrology.Can.EllalinCan.Bridge;
 
@@ -101,11 +100,6 @@ namespace Ellalin.Metrology.Can.Device
         protected void WriteReal32(ushort index, byte subIndex, float value)
         {
             Write(index, subIndex, BitConverter.GetBytes(value));
-        }
-
-        protected string ReadString(ushort index, byte subIndex)
-        {
-            return Encoding.ASCII.GetString(Read(index, subIndex, VarObject.MaximumStringSize));
         }
 
         private void OnPdoReceived(object sender, PdoReceivedEventArgs e)

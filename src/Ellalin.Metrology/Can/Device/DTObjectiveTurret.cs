@@ -47,11 +47,6 @@ namespace Ellalin.Metrology.Can.Device
         /// <summary>Sends the turret to a position, 1 to TurretConfiguration.Positions.</summary>
         public void SetDesiredPosition(int position)
         {
-            if (TurretConfiguration != null && (position < 1 || position > TurretConfiguration.Positions))
-            {
-                throw new ArgumentOutOfRangeException("position", position,
-                    string.Format("The objective turret has positions 1 to {0}.", TurretConfiguration.Positions));
-            }
             WriteUnsigned(DesiredPositionIndex, 0, (uint)position, 1);
         }
 

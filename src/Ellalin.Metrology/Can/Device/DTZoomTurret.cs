@@ -67,10 +67,6 @@ namespace Ellalin.Metrology.Can.Device
         /// <summary>Moves the zoom turret to an absolute position.</summary>
         public void Move(int position)
         {
-            if (position < 0 || position > byte.MaxValue)
-            {
-                throw new ArgumentOutOfRangeException("position", position, "A zoom position is 0 to 255.");
-            }
             WriteUnsigned(DesiredPositionIndex, 0, (uint)position, 1);
         }
 

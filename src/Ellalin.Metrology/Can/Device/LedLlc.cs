@@ -296,10 +296,6 @@ namespace Ellalin.Metrology.Can.Device
         /// <summary>The limits are INTEGER16 entries; a value outside that range cannot be sent.</summary>
         private void WriteLimit(ushort index, int limit)
         {
-            if (limit < short.MinValue || limit > short.MaxValue)
-            {
-                throw new ArgumentOutOfRangeException("limit", limit, "The limit must fit in 16 bits.");
-            }
             WriteUnsigned(index, 0, (uint)limit, 2);
         }
 

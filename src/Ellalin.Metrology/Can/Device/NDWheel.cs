@@ -87,10 +87,6 @@ namespace Ellalin.Metrology.Can.Device
         /// <summary>Starts a move to the level (0 to 100 %); MoveComplete follows when the wheel reports it.</summary>
         public void SetLightLevel(double percent)
         {
-            if (percent < 0 || percent > 100)
-            {
-                throw new ArgumentOutOfRangeException("percent", percent, "The light level is 0 to 100 %.");
-            }
             lock (stateLock)
             {
                 moving = true;

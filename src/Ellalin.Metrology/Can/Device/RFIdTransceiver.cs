@@ -64,10 +64,6 @@ namespace Ellalin.Metrology.Can.Device
             {
                 throw new ArgumentNullException("data");
             }
-            if (data.Length > LabelDataBufferSize)
-            {
-                throw new ArgumentException(String.Format("The label holds at most {0} bytes", LabelDataBufferSize), "data");
-            }
             Write(LabelDataIndex, 0, data);
             ReadLabel();
         }

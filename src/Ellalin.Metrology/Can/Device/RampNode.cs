@@ -43,10 +43,6 @@ namespace Ellalin.Metrology.Can.Device
     /// </remarks>
     public abstract class RampNode : CanDevice
     {
-        public const int RampCount = 4;
-        /// <summary>The most samples a ramp buffer holds.</summary>
-        public const int MaximumRampSize = 8192;
-
         private const ushort SelectedRampIndex = 0x2000;
         private const ushort RampStateIndex = 0x2001;
         private const ushort RampCommandIndex = 0x2002;
@@ -93,32 +89,28 @@ namespace Ellalin.Metrology.Can.Device
 
         public void SetSelectedRamp(uint ramp)
         {
-            WriteUnsigned(SelectedRampIndex, 0, CheckRamp(ramp), 1);
+            WriteUnsigned(SelectedRampIndex, 0, ramp, 1);
         }
 
         /// <summary>Ramp rate in Hz.</summary>
         public float GetRampRate(uint ramp)
         {
-            return ReadReal32(RampRateIndex, CheckRamp(ramp));
+            return ReadReal32(RampRateIndex, (byte)ramp);
         }
 
         public void SetRampRate(uint ramp, float rateHz)
         {
-            if (float.IsNaN(rateHz) || rateHz <= 0)
-            {
-                throw new ArgumentOutOfRangeException("rateHz", rateHz, "The ramp rate must be above 0 Hz.");
-            }
-            WriteReal32(RampRateIndex, CheckRamp(ramp), rateHz);
+            WriteReal32(RampRateIndex, (byte)ramp, rateHz);
         }
 
         public ushort GetRampSize(uint ramp)
         {
-            return (ushort)ReadUnsigned(RampSizeIndex, CheckRamp(ramp), 2);
+            return (ushort)ReadUnsigned(RampSizeIndex, (byte)ramp, 2);
         }
 
         public bool IsRampValid(uint ramp)
         {
-            return ReadUnsigned(RampValidIndex, CheckRamp(ramp), 1) != 0;
+            return ReadUnsigned(RampValidIndex, (byte)ramp, 1) != 0;
         }
 
         /// <summary>VSync frequency in Hz, as the node measures it.</summary>
@@ -141,15 +133,7 @@ namespace Ellalin.Metrology.Can.Device
 
         public void SetRampBuffer(uint ramp, ushort[] samples)
         {
-            byte sub = CheckRamp(ramp);
-            if (samples == null || samples.Length == 0)
-            {
-                throw new ArgumentException("The ramp holds no samples.", "samples");
-            }
-            if (samples.Length > MaximumRampSize)
-            {
-                throw new ArgumentException(string.Format("A ramp holds at most {0} samples; the file has {1}.", MaximumRampSize, samples.Length), "samples");
-            }
+            byte sub = (byte)ramp;
             var data = new byte[samples.Length * 2];
             Buffer.BlockCopy(samples, 0, data, 0, data.Length);
             WriteUnsigned(RampValidateIndex, sub, 0, 1);
@@ -160,7 +144,7 @@ namespace Ellalin.Metrology.Can.Device
 
         public ushort[] GetRampBuffer(uint ramp)
         {
-            byte sub = CheckRamp(ramp);
+            byte sub = (byte)ramp;
             byte[] data = Read(RampBufferIndex, sub, GetRampSize(ramp) * 2);
             var samples = new ushort[data.Length / 2];
             Buffer.BlockCopy(data, 0, samples, 0, samples.Length * 2);
@@ -169,12 +153,12 @@ namespace Ellalin.Metrology.Can.Device
 
         protected uint ReadTriggerFrame(uint ramp)
         {
-            return ReadUnsigned(TriggerFrameIndex, CheckRamp(ramp), 4);
+            return ReadUnsigned(TriggerFrameIndex, (byte)ramp, 4);
         }
 
         protected void WriteTriggerFrame(uint ramp, uint frame)
         {
-            WriteUnsigned(TriggerFrameIndex, CheckRamp(ramp), frame, 4);
+            WriteUnsigned(TriggerFrameIndex, (byte)ramp, frame, 4);
         }
 
         protected void ReadRampState()
@@ -189,15 +173,6 @@ namespace Ellalin.Metrology.Can.Device
             {
                 UpdateRampState(data[0]);
             }
-        }
-
-        protected static byte CheckRamp(uint ramp)
-        {
-            if (ramp < 1 || ramp > RampCount)
-            {
-                throw new ArgumentOutOfRangeException("ramp", ramp, "Ramps are numbered 1 to 4.");
-            }
-            return (byte)ramp;
         }
 
         private void UpdateRampState(byte value)

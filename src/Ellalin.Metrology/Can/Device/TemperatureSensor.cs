@@ -31,14 +31,7 @@ namespace Ellalin.Metrology.Can.Device
         public int CurrentChannel
         {
             get { return currentChannel; }
-            set
-            {
-                if (value < 1 || value > 2)
-                {
-                    throw new ArgumentOutOfRangeException("value", value, "The sensor has channels 1 and 2");
-                }
-                currentChannel = value;
-            }
+            set { currentChannel = value; }
         }
 
         /// <summary>The current channel's temperature in degC, read from the node.</summary>

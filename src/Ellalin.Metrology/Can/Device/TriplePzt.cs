@@ -120,7 +120,6 @@ namespace Ellalin.Metrology.Can.Device
 
         private static byte GainSubIndex(uint ramp, uint gainIndex)
         {
-            CheckRamp(ramp);
             if (gainIndex < 1 || gainIndex > ChannelCount)
             {
                 throw new ArgumentOutOfRangeException("gainIndex", gainIndex, "Gains are numbered 1 to 3.");

@@ -19,24 +19,12 @@ namespace Ellalin.Metrology.Can.ErrorTracking
         /// <summary>The tracker attached, or null when the section names none.</summary>
         public static CanErrorTracker SetErrorHandler(IDS301Device device, ConfigurationSection section)
         {
-            if (device == null)
-            {
-                throw new ArgumentNullException("device");
-            }
-            if (section == null)
-            {
-                throw new ArgumentNullException("section");
-            }
             string name = section.GetValue(ErrorTrackerKey, null);
             if (String.IsNullOrEmpty(name))
             {
                 return null;
             }
             Type type = typeof(CanErrorHandler).Assembly.GetType(typeof(CanErrorHandler).Namespace + "." + name.Trim());
-            if (type == null || !type.IsSubclassOf(typeof(CanErrorTracker)) || type.IsAbstract)
-            {
-                throw new ArgumentException(String.Format("Section {0}: unknown error tracker '{1}'", section.Name, name), "section");
-            }
             var tracker = (CanErrorTracker)Activator.CreateInstance(type);
             tracker.Attach(device.NodeId);
             lock (trackers)

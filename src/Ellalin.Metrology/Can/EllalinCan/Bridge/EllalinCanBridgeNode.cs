@@ -84,7 +84,6 @@ namespace Ellalin.Metrology.Can.EllalinCan.Bridge
         private const ushort DigitalInput8Index = 0x6000;
         private const ushort DigitalOutput8Index = 0x6200;
         private const ushort AnalogInput16Index = 0x6401;
-        private const int AnalogInputCount = 8;
 
         public EllalinCanBridgeNode(IDS301Device device) : base(device)
         {
@@ -135,10 +134,6 @@ namespace Ellalin.Metrology.Can.EllalinCan.Bridge
 
         public void SetSyncGeneratorFrequency(float hz)
         {
-            if (float.IsNaN(hz) || hz < 0)
-            {
-                throw new ArgumentOutOfRangeException("hz", hz, "The sync generator frequency cannot be negative.");
-            }
             WriteReal32(SyncGeneratorFrequencyIndex, 0, hz);
         }
 
@@ -160,10 +155,6 @@ namespace Ellalin.Metrology.Can.EllalinCan.Bridge
         /// <summary>Raw counts (full scale 1024) of analog input 1 to 8.</summary>
         public ushort AnalogInputRead16(int channel)
         {
-            if (channel < 1 || channel > AnalogInputCount)
-            {
-                throw new ArgumentOutOfRangeException("channel", channel, "Analog inputs are numbered 1 to 8.");
-            }
             return (ushort)ReadUnsigned(AnalogInput16Index, (byte)channel, 2);
         }
 
@@ -199,10 +190,6 @@ namespace Ellalin.Metrology.Can.EllalinCan.Bridge
 
         private void WritePowfoc(byte subIndex, uint value)
         {
-            if (value > ushort.MaxValue)
-            {
-                throw new ArgumentOutOfRangeException("value", value, "A scanner setting is 0 to 65535.");
-            }
             WriteUnsigned(PowfocIndex, subIndex, value, 2);
         }
     }
