@@ -91,7 +91,10 @@ namespace BridgeTest.Tests
             Assert.True(UiPump.Field<CheckBox>(window, "chkEnabled").Checked);
             Assert.Equal(50.0, Convert.ToDouble(slider.Value));
 
-            List<bool> moving = Record(UiPump.Field<CheckBox>(window, "chkMoving"));
+            // Create sends the target it read back to the wheel; that move ends when the node reports it.
+            CheckBox movingBox = UiPump.Field<CheckBox>(window, "chkMoving");
+            Assert.True(UiPump.Until(() => !movingBox.Checked));
+            List<bool> moving = Record(movingBox);
             slider.Value = 75.25;
             Assert.True(UiPump.Until(() => moving.Count == 2));
             Assert.Equal(new[] { true, false }, moving);
