@@ -989,19 +989,16 @@ namespace BridgeTest
 		{
 			foreach (VarObject diff in differences)
 			{
-				// Array and record subentries use keys like "1600sub2" for index 0x1600, subindex
-				// 2. A variable with a nonzero subindex keeps the bare index key.
+				// Array and record entries use keys like "1600sub2" for index 0x1600, subindex
+				// 2, subindex 0 too. A variable keeps the bare index key.
 				string key = diff.Index.ToString("X");
-				if (diff.SubIndex != 0)
+				DictionaryObject dictionaryObject = configuration.Dictionary.GetDictionaryObject(diff.Index);
+				// pre-defined, sdo client assignment use same key for all sub indices.
+				if (dictionaryObject.ObjectType == DictionaryObjectType.Array ||
+					dictionaryObject.ObjectType == DictionaryObjectType.Record)
 				{
-					DictionaryObject dictionaryObject = configuration.Dictionary.GetDictionaryObject(diff.Index);
-					// pre-defined, sdo client assignment use same key for all sub indices.
-					if (dictionaryObject.ObjectType == DictionaryObjectType.Array ||
-						dictionaryObject.ObjectType == DictionaryObjectType.Record)
-					{
-						// Dcf supports object collections by appending sub + hex.
-						key += "sub" + diff.SubIndex.ToString("X");
-					}
+					// Dcf supports object collections by appending sub + hex.
+					key += "sub" + diff.SubIndex.ToString("X");
 				}
 
 				IniSection section = sourceFile.Sections[key];

@@ -221,7 +221,8 @@ namespace BridgeTest.Tests
             frmBridgeMain main;
             frmCanConfiguration form = Open(out main);
             string dir = TempDcfs();
-            string dcf = Variant(dir, "Node1.dcf", ("2004", "ParameterValue", "0x5A"), ("2006", "ParameterValue", "-300"), ("1600sub1", "ParameterValue", "0x20000010"));
+            string dcf = Variant(dir, "Node1.dcf", ("2004", "ParameterValue", "0x5A"), ("2006", "ParameterValue", "-300"), ("1600sub1", "ParameterValue", "0x20000010"),
+                ("1A00sub0", "ParameterValue", "2"));
             Load(form, dcf);
             Options(form, false, false, false, false, true, false);
             Assert.Equal(new[] { "Dcf update is disabled." }, UiPump.MessageBoxes(() => Click(form, "btnUpdateDcf")));
@@ -231,11 +232,14 @@ namespace BridgeTest.Tests
             EllalinCanBridge.Instance.SdoWrite(new Sdo(1, 0x2006, 0, new byte[] { 0xFB, 0xFF }));
             EllalinCanBridge.Instance.SdoWrite(new Sdo(1, 0x2005, 0, new byte[] { 0x07 }));
             string log = Click(form, "btnUpdateDcf");
-            Assert.Contains("Update scan detected 2 difference(s) from node (1)", log);
+            Assert.Contains("Update scan detected 3 difference(s) from node (1)", log);
             IniFile file = new IniFile(dcf);
             Assert.Equal("0x11", file.Sections["2004"].Keys["ParameterValue"].Value);
             Assert.Equal("-5", file.Sections["2006"].Keys["ParameterValue"].Value);
             Assert.Equal("0x20000010", file.Sections["1600sub1"].Keys["ParameterValue"].Value);
+            // A record's sub-index 0 goes to its own "sub0" section, not to the record's.
+            Assert.Equal("1", file.Sections["1A00sub0"].Keys["ParameterValue"].Value);
+            Assert.Null(file.Sections["1A00"].Keys["ParameterValue"]);
             Assert.Null(file.Sections["2005"].Keys["ParameterValue"]);
 
             // Empty values included, to a file chosen in the save dialog: 2005 gains its value in hex.
