@@ -1129,6 +1129,7 @@ namespace BridgeTest.Device
         this.chkLedEnable.Checked = this.llc.IsEnabled ? true : false;
         float pct = llc.GetLightLevelPercent();
         this.llcSlider.Value = pct;
+        userChange = false;
         this.pwmSlider.Maximum = Convert.ToInt32(llc.MaxPwmFrequency);
         // This gives ten tick marks across the range. For example, a maximum of 100000 gives a
         // tick every 10000. Maximum is assigned before Minimum and Value so that the device value
@@ -1137,6 +1138,7 @@ namespace BridgeTest.Device
         this.pwmSlider.Minimum = Convert.ToInt32(llc.MinPwmFrequency);
         uint freq = llc.GetPwmFrequency();
         this.pwmSlider.Value = freq;
+        userChange = true;
         uint phase = llc.GetPwmPhase();
         this.phaseSlider.Value = phase;
         if (llc.CommunicationProfile.Identity.ProductCode == 645010701u)

@@ -80,6 +80,9 @@ namespace BridgeTest.Tests
             Assert.True(Get<RadioButton>(led, "rdoLedTypeII").Checked);
             Assert.Equal("Operational", Get<TextBox>(led, "txtNmtState").Text);
             Assert.Equal("1000", Get<NumericUpDown>(led, "uneMaxAvgCurrent").Value.ToString());
+            // Create shows the node's PWM frequency and writes nothing back.
+            Assert.Equal(10000.0, Convert.ToDouble(Get<NumericSlider>(led, "pwmSlider").Value));
+            Assert.Equal(10000u, BitConverter.ToUInt32(Node(0x2004, 0), 0));
             led.Close();
 
             led = Open(main);
