@@ -565,12 +565,12 @@ namespace BridgeTest.Device
         }
 
         /// <summary>
-        /// The timer runs every 250 ms from creation onward, and the Poll checkbox alone decides
-        /// whether a tick reads the I/O.
+        /// The timer runs every 250 ms from creation onward; a tick reads the I/O while the Poll
+        /// checkbox is checked and a node is created.
         /// </summary>
         private void tmrPollIo_Tick( object sender, EventArgs e )
         {
-            if( chkPollIo.Checked )
+            if( chkPollIo.Checked && virtualNode != null )
             {
                 UpdateIoControlValues();
             }

@@ -276,6 +276,12 @@ namespace BridgeTest.Tests
             tabs.SelectedTab = UiPump.Field<TabPage>(window, "tabPageRamp");
             Click(window, "btnGetRampOptions");
             Assert.Equal("11000", Text(window, "une12VSupplyLowLimit"));
+
+            // Poll on, then Clear: the 250 ms poll timer ticks on without a node.
+            UiPump.Field<CheckBox>(window, "chkPollIo").Checked = true;
+            UiPump.Field<Button>(UiPump.Field<NodeBuilder>(window, "nodeBuilder"), "btnCreate").PerformClick();
+            Assert.Null(UiPump.Field<object>(window, "virtualNode"));
+            UiPump.Until(() => false, 600);
             window.Close();
             main.Close();
         }
