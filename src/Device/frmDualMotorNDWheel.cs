@@ -247,7 +247,7 @@ namespace BridgeTest.Device
             }
             else if (this.ndWheel == null)
             {
-                foreach (Control c in this.Controls)
+                foreach (Control c in this.frmNDWheel_Fill_Panel.Controls)
                 {
                     if (!c.Equals(this.nodeBuilder))
                     {

@@ -112,6 +112,13 @@ namespace BridgeTest.Tests
             Assert.True(UiPump.Until(() => homing.Count == 2));
             Assert.Equal(new byte[] { 2 }, Device(0x16, 0x2004));
             Assert.True(homed.Checked);
+
+            // After Clear the node builder stays usable, and creates the node again.
+            NodeBuilder builder = UiPump.Field<NodeBuilder>(window, "nodeBuilder");
+            UiPump.Field<Button>(builder, "btnCreate").PerformClick();
+            Assert.True(builder.Enabled);
+            UiPump.Field<Button>(builder, "btnCreate").PerformClick();
+            Assert.NotNull(UiPump.Field<object>(window, "ndWheel"));
             Close(window, "nodeBuilder");
             main.Close();
         }
