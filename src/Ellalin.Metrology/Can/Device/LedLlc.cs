@@ -293,7 +293,7 @@ namespace Ellalin.Metrology.Can.Device
             }
         }
 
-        /// <summary>The limits are INTEGER16 entries; a value outside that range cannot be sent.</summary>
+        /// <summary>The limits are INTEGER16 entries.</summary>
         private void WriteLimit(ushort index, int limit)
         {
             WriteUnsigned(index, 0, (uint)limit, 2);
