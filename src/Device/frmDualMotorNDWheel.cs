@@ -259,6 +259,10 @@ namespace BridgeTest.Device
             {
                 this.chkMoving.Enabled = true;
                 this.chkEnabled.Enabled = true;
+                this.btnHome.Enabled = true;
+                this.btnHomeAsync.Enabled = true;
+                this.chkHoming.Enabled = true;
+                this.chkIsHomed.Enabled = true;
                 // The light level can only be changed while the wheel reports itself enabled.
                 if (this.ndWheel.IsEnabled == true)
                 {

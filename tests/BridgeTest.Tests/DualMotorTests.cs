@@ -119,6 +119,14 @@ namespace BridgeTest.Tests
             Assert.True(builder.Enabled);
             UiPump.Field<Button>(builder, "btnCreate").PerformClick();
             Assert.NotNull(UiPump.Field<object>(window, "ndWheel"));
+            // The re-created wheel can be homed: Home is enabled, and the node echoes its third request.
+            Button home = UiPump.Field<Button>(window, "btnHome");
+            Assert.True(home.Enabled);
+            Assert.True(UiPump.Until(() => !movingBox.Checked));
+            homing.Clear();
+            home.PerformClick();
+            Assert.Equal(new byte[] { 3 }, Device(0x16, 0x2004));
+            Assert.True(UiPump.Until(() => homing.Count == 2));
             Close(window, "nodeBuilder");
             main.Close();
         }
