@@ -230,7 +230,14 @@ namespace BridgeTest
 
 		private void btnSystemInfo_Click(object sender, System.EventArgs e)
 		{
-			Process.Start("winmsd.exe");
+			try
+			{
+				Process.Start("winmsd.exe");
+			}
+			catch (System.ComponentModel.Win32Exception ex)
+			{
+				MessageBox.Show(ex.Message, "System Info");
+			}
 		}
 
 		/// <summary>

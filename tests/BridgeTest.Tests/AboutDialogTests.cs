@@ -55,6 +55,11 @@ namespace BridgeTest.Tests
                     dialog.Show();
                     Field<Button>(dialog, "btnSystemInfo").PerformClick();
                     Assert.True(Until(() => File.Exists(output), 10000));
+
+                    // Without winmsd.exe on the PATH, the click says so.
+                    File.Delete(script);
+                    Environment.SetEnvironmentVariable("PATH", dir);
+                    Assert.Single(MessageBoxes(() => Field<Button>(dialog, "btnSystemInfo").PerformClick()));
                 }
             }
             finally
