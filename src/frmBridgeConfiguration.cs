@@ -111,11 +111,10 @@ namespace BridgeTest
                 return;
             }
 
-            byte nodeId = Convert.ToByte(txtBridgeNodeId.Text);
+            byte nodeId;
 
-            // Node ids above 127 are refused here. Text above 255 never reaches this check,
-            // because Convert.ToByte throws first.
-            if (nodeId > 127)
+            // Node ids above 127 are refused here, and so is text that is no byte, e.g. 300.
+            if (!byte.TryParse(txtBridgeNodeId.Text, out nodeId) || nodeId > 127)
             {
                 MessageBox.Show("Unable to configure bridge, please specify a valid node id.");
                 return;
@@ -142,7 +141,21 @@ namespace BridgeTest
 
         private void btnSetTcpTimeout_Click(object sender, EventArgs e)
         {
-            ellalinCanBridge.SetTcpTimeout(Convert.ToInt32(txtTcpTimeout.Text));
+            int timeout;
+            if (!int.TryParse(txtTcpTimeout.Text, out timeout))
+            {
+                MessageBox.Show("Unable to set the TCP timeout, please specify a valid timeout.");
+                return;
+            }
+
+            try
+            {
+                ellalinCanBridge.SetTcpTimeout(timeout);
+            }
+            catch (EllalinCanOpenException zex)
+            {
+                MessageBox.Show(zex.Message, "Ellalin CAN Open Error");
+            }
         }
 
         private void btnGetIpAddress_Click(object sender, EventArgs e)
@@ -202,7 +215,8 @@ namespace BridgeTest
             }
 
             // This changes the address object the parent form holds, before the bridge is sent the
-            // new address.
+            // new address; if the bridge refuses it, the old address is put back.
+            BridgeIPAddress oldIp = bridge.IPAddress;
             bridge.IPAddress = new BridgeIPAddress(addr);
 
             try
@@ -211,13 +225,14 @@ namespace BridgeTest
             }
             catch (EllalinCanOpenException zex)
             {
+                bridge.IPAddress = oldIp;
                 MessageBox.Show(zex.Message, "Ellalin CAN Open Error");
             }
 
             if (StatusMessage != null)
             {
                 string msg = string.Format("SetIpAddress - IP: {0} MAC: {1} [old IP: {2}]", bridge.IPAddress.ToString(),
-                    bridge.MacAddress.ToString("X"), parentForm.SelectedBridgeAddress.IPAddress.ToString());
+                    bridge.MacAddress.ToString("X"), oldIp.ToString());
 
                 StatusMessage(this, new StatusMessageEventArgs(msg));
             }
