@@ -852,6 +852,7 @@ namespace BridgeTest
 		{
 			string status;
 			HighResolutionTimer timer = new HighResolutionTimer();
+			HighResolutionTimer nodeTimer = new HighResolutionTimer();
 
 			// Default is "False", so updating must be enabled in the options before this does
 			// anything. bool.Parse throws on any setting other than True or False.
@@ -886,11 +887,16 @@ namespace BridgeTest
 
 			foreach (DeviceConfiguration cfg in configurations)
 			{
-				timer.Start();
+				nodeTimer.Start();
 				status = string.Format("Update of node ({0}) started\r\n", cfg.DevCommissioning.NodeId.ToString("X"));
 				txtStatus.AppendText(status);
 
 				IDS301Device device = MakeDS301Device(cfg);
+				// Null without a connection, after MakeDS301Device has told the user.
+				if (device == null)
+				{
+					break;
+				}
 				ReadOnlyDictionaryObjectCollection differenceList;
 				try
 				{
@@ -905,7 +911,7 @@ namespace BridgeTest
 				}
 				status = string.Format("Update scan detected {0} difference(s) from node ({1}) in {2:f2}ms.\r\n",
 					differenceList.Count, cfg.DevCommissioning.NodeId.ToString("X"),
-					timer.SplitMilliseconds);
+					nodeTimer.SplitMilliseconds);
 				txtStatus.AppendText(status);
 
 				string fileName = string.Empty;
