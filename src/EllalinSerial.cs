@@ -15,19 +15,19 @@ namespace BridgeTest
 
             string testString = serial.Trim();
 
-			if ( !char.IsLetter( testString, 0 ) || !char.IsLetter( testString, 1 ) )
+			if (testString.Length < 9)          // require full 9-char serial number
 				return false;
 
-			if (serial.Length < 9)          // require full 9-char serial number
+			if ( !char.IsLetter( testString, 0 ) || !char.IsLetter( testString, 1 ) )
 				return false;
 
 			UInt32 uweek = UInt32.MaxValue;
 			try
 			{
 				// The year and sequence are parsed only to check that they are digits.
-				UInt32.Parse( serial.Substring( 2, 2 ) );
-				uweek = UInt32.Parse( serial.Substring( 4, 2 ) );
-				UInt32.Parse( serial.Substring( 6, 3 ) );
+				UInt32.Parse( testString.Substring( 2, 2 ) );
+				uweek = UInt32.Parse( testString.Substring( 4, 2 ) );
+				UInt32.Parse( testString.Substring( 6, 3 ) );
 			}
 			catch ( System.FormatException )
 			{
