@@ -126,20 +126,25 @@ namespace BridgeTest
 
     private void btnConfigureNodeId_Click(object sender, System.EventArgs e)
     {
-      byte nodeId = Convert.ToByte(uneConfigNodeId.IntValue);
+      int nodeId = uneConfigNodeId.IntValue;
       // Valid CANopen node IDs are 1 to 126.
-      if ((nodeId == 0) || (nodeId > 126))
+      if ((nodeId <= 0) || (nodeId > 126))
       {
         MessageBox.Show("Node ID out of range.");
         return;
       }
-      lssMaster.ConfigureNodeId(nodeId);
+      lssMaster.ConfigureNodeId((byte)nodeId);
     }
 
     private void btnConfigureBaudRate_Click(object sender, EventArgs e)
     {
       // The cast assumes the BaudRate values equal the listed numbers.
-      int baudInt = Convert.ToInt32(cbxBaudRate.Text);
+      int baudInt;
+      if (!int.TryParse(cbxBaudRate.Text, out baudInt))
+      {
+        MessageBox.Show("Baud rate not valid.");
+        return;
+      }
       Ellalin.Metrology.Can.Network.BaudRate baudRate = (Ellalin.Metrology.Can.Network.BaudRate) baudInt;
       lssMaster.ConfigureBitTiming(baudRate);
     }
@@ -171,6 +176,7 @@ namespace BridgeTest
     {
       frmLssInquiry inquiry = new frmLssInquiry();
       inquiry.ShowDialog(this);
+      inquiry.Dispose();
     }
 
     /// <summary>
@@ -216,7 +222,7 @@ namespace BridgeTest
       {
         string v = value.Trim().ToUpper();
         if (v.StartsWith("0X"))
-          int32 = Convert.ToUInt32(value, 16);
+          int32 = Convert.ToUInt32(v, 16);
         else 
            int32 = Convert.ToUInt32(value);
       }
