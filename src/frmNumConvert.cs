@@ -133,7 +133,7 @@ namespace BridgeTest
 		private void txtDecEntry_TextChanged(object sender, System.EventArgs e)
 		{
 			ulong result;
-			// Empty text is skipped, so clearing the entry leaves the last result in place.
+			// Clearing the entry clears the result too.
 			if(txtDecEntry.Text != "")
 			{
 				try
@@ -155,6 +155,10 @@ namespace BridgeTest
 					MessageBox.Show(e3.Message);
 					txtHexCvt.Text = "";
 				}
+			}
+			else
+			{
+				txtHexCvt.Text = "";
 			}
 
 		}
@@ -181,6 +185,10 @@ namespace BridgeTest
 					MessageBox.Show(e3.Message);
 					txtDecCvt.Text="";
 				}
+			}
+			else
+			{
+				txtDecCvt.Text = "";
 			}
 		}
 	}
