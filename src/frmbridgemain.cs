@@ -171,6 +171,8 @@ namespace BridgeTest
 		/// call took.
 		/// </summary>
 		private HighResolutionTimer bridgeTimer = new HighResolutionTimer();
+		// Set when a write getter rejects the value, so the write sends nothing.
+		private bool sdoWriteDataRejected;
 		/// <summary>
 		/// Started on connect, so logged event timestamps are measured from that connect rather
 		/// than from program start.
@@ -593,6 +595,11 @@ namespace BridgeTest
 				else
 				{
 					nodeId = GetNodeId();
+					// 0 here means no node is selected; sending it would address every node.
+					if (nodeId == 0)
+					{
+						return;
+					}
 				}
 				this.ellalinCanBridge.SetNodeState(nodeId, command);
 			}
@@ -665,9 +672,6 @@ namespace BridgeTest
 					catch (Exception ex)
 					{
 						System.Console.WriteLine(ex.Message);
-					}
-					finally
-					{
 						item.SubItems.Add("Not supported");
 					}
 				}
@@ -926,6 +930,7 @@ namespace BridgeTest
 
 		private void btnSDOWrite_Click(object sender, System.EventArgs e)
 		{
+			sdoWriteDataRejected = false;
 			int dataSize = 0;
 			DictionaryEntryDataType dataType = 0;
 			foreach (Control ctrl in grpIOType.Controls)
@@ -1038,6 +1043,10 @@ namespace BridgeTest
 				default:
 					data = null;
 					break;
+			}
+			if (sdoWriteDataRejected)
+			{
+				return;
 			}
 			// The node and address are read after the payload is built, so any input message for
 			// the data shows before any message about node or index.
@@ -1196,10 +1205,12 @@ namespace BridgeTest
 					catch (System.FormatException ex)
 					{
 						MessageBox.Show(ex.Message);
+						sdoWriteDataRejected = true;
 					}
 					catch (System.OverflowException ex)
 					{
 						MessageBox.Show(ex.Message);
+						sdoWriteDataRejected = true;
 					}
 				} else {
 					txtStatus.AppendText("Please enter SDO data.\r\n");
@@ -1244,10 +1255,12 @@ namespace BridgeTest
 					catch (System.FormatException ex)
 					{
 						MessageBox.Show(ex.Message);
+						sdoWriteDataRejected = true;
 					}
 					catch (System.OverflowException ex)
 					{
 						MessageBox.Show(ex.Message);
+						sdoWriteDataRejected = true;
 					}
 				} else {
 					txtStatus.AppendText("Please enter SDO data.\r\n");
@@ -1349,11 +1362,13 @@ namespace BridgeTest
 					catch (System.FormatException ex)
 					{
 						MessageBox.Show(ex.Message);
+						sdoWriteDataRejected = true;
 						txtSDOWriteDecimal.Text = "";
 					}
 					catch (System.OverflowException ex)
 					{
 						MessageBox.Show(ex.Message);
+						sdoWriteDataRejected = true;
 						txtSDOWriteDecimal.Text = "";
 					}
 				} else {
@@ -1604,6 +1619,15 @@ namespace BridgeTest
 			    || this.rdoSdoInt32.Checked)
 			{
 				int value = this.GetSdoReadDataAsInt();
+				// The hex text is only as wide as the type, so "FE" read as Integer8 is -2.
+				if (this.rdoSdoSByte.Checked)
+				{
+					value = (sbyte)value;
+				}
+				else if (this.rdoSdoInt16.Checked)
+				{
+					value = (short)value;
+				}
 				string binValue = string.Empty;
 				// Negative values get no binary text. The decimal mirror still shows the sign.
 				if (value >= 0)
@@ -1732,7 +1756,7 @@ namespace BridgeTest
 				else if (this.rdoSdoUInt48.Checked
 				    || this.rdoSdoUInt64.Checked)
 				{
-					ulong value = (ulong)this.GetSdoWriteDataAsLong();
+					ulong value = this.GetSdoWriteDataAsUInt64();
 					string binValue = NumberUtilities.ToBinaryString(value, true);
 					this.txtSDOWriteBin.Text = binValue;
 					this.txtSDOWrite.Text = value.ToString("X");
@@ -1946,7 +1970,9 @@ namespace BridgeTest
 		private void frmCANBridgeTest_Closed(object sender, System.EventArgs e)
 		{
 			// The bridge connection is closed when the main window goes away, since the shared
-			// bridge outlives this form's controls.
+			// bridge outlives this form's controls; its handlers come off the bridge too.
+			ellalinCanBridge.EllalinCanEmcyReceived -= this.ellalinCanBridge_EllalinCanEmcyReceived;
+			ellalinCanBridge.PdoReceived -= this.ellalinCanBridge_PdoReceived;
 			if (ellalinCanBridge.IsConnected)
 			{
 				try

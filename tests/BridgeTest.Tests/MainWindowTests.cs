@@ -116,6 +116,10 @@ namespace BridgeTest.Tests
         {
             frmBridgeMain main = TestSupport.Connect();
             ComboBox command = F<ComboBox>(main, "cmbNmtCommand");
+            SelectNode(main, "");
+            command.SelectedIndex = 1;
+            Click(main, "btnNmtCommand");
+            Assert.Equal((byte)0x7F, TestSupport.Bridge1.GetNodeState(23));
             SelectNode(main, "1");
             command.SelectedIndex = 0;
             Click(main, "btnNmtCommand");
@@ -140,6 +144,7 @@ namespace BridgeTest.Tests
             Assert.Equal("5A", Read(main, "2004", "rdoSdoByte"));
             Assert.Equal("90", F<TextBox>(main, "txtSDOReadDecimal").Text);
             Assert.Equal("FE", Read(main, "2005", "rdoSdoSByte"));
+            Assert.Equal("-2", F<TextBox>(main, "txtSDOReadDecimal").Text);
             Assert.Equal("FED4", Read(main, "2006", "rdoSdoInt16"));
             Assert.Equal("1234", Read(main, "2002", "rdoSdoUint16"));
             Assert.Equal("1001000110100", F<TextBox>(main, "txtSDOReadBin").Text.Replace(" ", "").TrimStart('0'));
@@ -215,6 +220,11 @@ namespace BridgeTest.Tests
             Assert.Equal(BitConverter.GetBytes(4000000000u), node(0x2001));
             Assert.Equal(Enumerable.Repeat((byte)0xFF, 6), node(0x2008));
             Assert.Equal(BitConverter.GetBytes(1234567890123456789ul), node(0x2009));
+
+            Entry(main, "2000", "0", "rdoSdoUint16");
+            dec.Text = "12x";
+            Assert.Single(UiPump.MessageBoxes(() => Click(main, "btnSDOWrite")));
+            Assert.Equal(new byte[] { 0xFF, 0xFF }, node(0x2000));
             main.Close();
         }
 
@@ -303,6 +313,12 @@ namespace BridgeTest.Tests
             F<MenuItem>(main, "mnuStatusClear").PerformClick();
             Assert.Equal("", Status(main));
             main.Close();
+            // The closed window's handlers are off the shared bridge.
+            foreach (string bridgeEvent in new[] { "PdoReceived", "EllalinCanEmcyReceived" })
+            {
+                Delegate handlers = F<Delegate>(EllalinCanBridge.Instance, bridgeEvent);
+                Assert.DoesNotContain(main, handlers == null ? new object[0] : handlers.GetInvocationList().Select(h => h.Target));
+            }
         }
 
         [Fact]
@@ -320,6 +336,7 @@ namespace BridgeTest.Tests
                 Click(dialog, "btnUpdateStatus");
                 Assert.Equal(BridgeResetTypes.PowerOn.ToString(), F<TextBox>(dialog, "txtResetCode").Text);
                 Assert.Equal(BridgeErrorCode.None.ToString(), F<TextBox>(dialog, "txtLastError").Text);
+                Assert.Single(UiPump.MessageBoxes(() => Click(dialog, "btnSetTcpTimeout")));
                 F<TextBox>(dialog, "txtTcpTimeout").Text = "3500";
                 Click(dialog, "btnSetTcpTimeout");
                 Click(dialog, "btnGetIpAddress");
@@ -336,8 +353,10 @@ namespace BridgeTest.Tests
             item = F<ToolStripMenuItem>(main, "bridgeConfigurationToolStripMenuItem");
             TestSupport.InDialog<frmBridgeConfiguration>(() => item.PerformClick(), dialog =>
             {
-                F<TextBox>(dialog, "txtBridgeNodeId").Text = "100";
                 F<ComboBox>(dialog, "cbxBaudRAte").SelectedItem = "250";
+                F<TextBox>(dialog, "txtBridgeNodeId").Text = "300";
+                Assert.Single(UiPump.MessageBoxes(() => Click(dialog, "btnSetBridgeConfiguration")));
+                F<TextBox>(dialog, "txtBridgeNodeId").Text = "100";
                 Click(dialog, "btnSetBridgeConfiguration");
             });
             Assert.Equal(100, TestSupport.Bridge1.NodeId);
