@@ -188,7 +188,7 @@ namespace BridgeTest.Controls
 		private void btnScanBridges_Click(object sender, System.EventArgs e)
 		{
 			OnScanStart();
-			bridgeList.Initialize();
+			Array.Clear(bridgeList, 0, bridgeList.Length);
 			cbxBridgeList.Items.Clear();
 
 			// enumerate bridges

@@ -183,8 +183,9 @@ namespace BridgeTest.Controls
 		private void trackBar1_Scroll( object sender, System.EventArgs e )
 		{
 			// Scroll fires only on user movement. Routing the value through the box makes one path
-			// raise ValueChanged for both inputs.
-			numericEditor.Value = (System.Decimal)( trackBar.Value );
+			// raise ValueChanged for both inputs. A rounded end of the track bar may lie past the
+			// box's exact range, e.g. 11 for a maximum of 10.75, so the box's end is taken there.
+			numericEditor.Value = Math.Min( Math.Max( (System.Decimal)( trackBar.Value ), numericEditor.Minimum ), numericEditor.Maximum );
 		}
 
 		private void ultraNumericEditor1_ValueChanged( object sender, System.EventArgs e )
