@@ -250,6 +250,10 @@ namespace BridgeTest.Tests
             Assert.Equal("0x7", file.Sections["2005"].Keys["ParameterValue"].Value);
             Assert.Equal("0x11", file.Sections["2004"].Keys["ParameterValue"].Value);
             Assert.Null(new IniFile(dcf).Sections["2005"].Keys["ParameterValue"]);
+
+            // With the connection lost, Update DCF says so and goes no further.
+            EllalinCanBridge.Instance.Disconnect();
+            Assert.Equal(new[] { "Bridge connection required." }, UiPump.MessageBoxes(() => Click(form, "btnUpdateDcf")));
             main.Close();
         }
     
