@@ -61,6 +61,7 @@ namespace BridgeTest.Device
             : this()
         {
             this.ellalinCanBridge = bridge;
+            this.SetEnabledControls();
         }
         
         protected override void Dispose(bool disposing)

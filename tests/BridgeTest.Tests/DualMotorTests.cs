@@ -80,6 +80,12 @@ namespace BridgeTest.Tests
         public void NDWheelMovesAndHomesAsTheNodeReports()
         {
             frmBridgeMain main = TestSupport.Connect();
+            // Before a node is created there is no wheel to home or move: Home and the slider are off.
+            UiPump.Field<ToolStripMenuItem>(main, "dMNDWheelToolStripMenuItem").PerformClick();
+            var empty = Application.OpenForms.OfType<frmDualMotorNDWheel>().Last();
+            UiPump.Field<Button>(empty, "btnHome").PerformClick();
+            Assert.False(UiPump.Field<NumericSlider>(empty, "nslLightLevel").Enabled);
+            empty.Close();
             var window = Open<frmDualMotorNDWheel>(main, "dMNDWheelToolStripMenuItem", "nodeBuilder", "16", "NDWheel.dcf");
             var slider = UiPump.Field<NumericSlider>(window, "nslLightLevel");
             CheckBox homed = UiPump.Field<CheckBox>(window, "chkIsHomed");
