@@ -293,12 +293,12 @@ namespace BridgeTest.Device
         }
 
         /// <summary>
-        /// Reads IsHomed from the wheel, so this must run only while ndWheel is set.
+        /// Reads IsHomed from the wheel while ndWheel is set; without a wheel, Homed is cleared.
         /// </summary>
         private void UpdateHomingIndicator(bool value)
         {
             this.chkHoming.Checked = value;
-            this.chkIsHomed.Checked = this.ndWheel.IsHomed;
+            this.chkIsHomed.Checked = this.ndWheel != null && this.ndWheel.IsHomed;
         }
 
         /// <summary>
@@ -323,6 +323,11 @@ namespace BridgeTest.Device
         private void OnMoveComplete(object sender, EventArgs e)
         {
             this.UpdateMovingIndicator(false);
+            // The update may run after the node was cleared; then there is no wheel to read.
+            if (this.ndWheel == null)
+            {
+                return;
+            }
             // Clearing the flag first stops this write-back from sending another SetLightLevel to
             // the wheel.
             this.syncLLWithHardware = false;

@@ -119,9 +119,14 @@ namespace BridgeTest.Tests
             Assert.Equal(new byte[] { 2 }, Device(0x16, 0x2004));
             Assert.True(homed.Checked);
 
-            // After Clear the node builder stays usable, and creates the node again.
+            // A move ends as the node is cleared: its update, still queued, runs without a wheel and leaves
+            // the slider sending its changes. After Clear the node builder stays usable, and creates the node again.
+            slider.Value = 20;
+            System.Threading.Thread.Sleep(300);
             NodeBuilder builder = UiPump.Field<NodeBuilder>(window, "nodeBuilder");
             UiPump.Field<Button>(builder, "btnCreate").PerformClick();
+            UiPump.Until(() => false, 300);
+            Assert.True(UiPump.Field<bool>(window, "syncLLWithHardware"));
             Assert.True(builder.Enabled);
             UiPump.Field<Button>(builder, "btnCreate").PerformClick();
             Assert.NotNull(UiPump.Field<object>(window, "ndWheel"));
