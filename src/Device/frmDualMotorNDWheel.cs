@@ -70,6 +70,10 @@ namespace BridgeTest.Device
             {
                 components.Dispose();
             }
+            if (disposing && (ndWheel != null))
+            {
+                ndWheel.Dispose();
+            }
             base.Dispose(disposing);
         }
 

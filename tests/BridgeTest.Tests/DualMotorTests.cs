@@ -5,6 +5,8 @@ using System.Reflection;
 using System.Windows.Forms;
 using BridgeTest.Controls;
 using BridgeTest.Device;
+using Ellalin.Metrology.Can.Device;
+using Ellalin.Metrology.Can.EllalinCan.Bridge;
 using Xunit;
 
 namespace BridgeTest.Tests
@@ -44,6 +46,13 @@ namespace BridgeTest.Tests
         {
             UiPump.Field<Button>(UiPump.Field<NodeBuilder>(window, builderField), "btnCreate").PerformClick();
             window.Close();
+        }
+
+        /// <summary>How many devices of type T still take the bridge's PDOs: none once their window is closed.</summary>
+        private static int OnTheBridge<T>()
+        {
+            var handlers = (Delegate)typeof(EllalinCanBridge).GetField("PdoReceived", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(EllalinCanBridge.Instance);
+            return handlers == null ? 0 : handlers.GetInvocationList().Count(d => d.Target is T);
         }
 
         private static byte[] Device(byte node, ushort index)
@@ -138,7 +147,10 @@ namespace BridgeTest.Tests
             home.PerformClick();
             Assert.Equal(new byte[] { 3 }, Device(0x16, 0x2004));
             Assert.True(UiPump.Until(() => homing.Count == 2));
-            Close(window, "nodeBuilder");
+
+            // Closed with the node still created, the window lets go of the wheel.
+            window.Close();
+            Assert.Equal(0, OnTheBridge<NDWheel>());
             main.Close();
         }
     }
