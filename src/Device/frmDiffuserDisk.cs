@@ -171,6 +171,8 @@ namespace BridgeTest.Device
 			// 
 			this.uneTargetVelocity.DecimalPlaces = 2;
 			this.uneTargetVelocity.Location = new System.Drawing.Point(311, 150);
+			this.uneTargetVelocity.Maximum = decimal.MaxValue;
+			this.uneTargetVelocity.Minimum = decimal.MinValue;
 			this.uneTargetVelocity.Name = "uneTargetVelocity";
 			this.uneTargetVelocity.ReadOnly = true;
 			this.uneTargetVelocity.Size = new System.Drawing.Size(120, 20);
@@ -180,6 +182,8 @@ namespace BridgeTest.Device
 			// 
 			this.uneActualVelocity.DecimalPlaces = 2;
 			this.uneActualVelocity.Location = new System.Drawing.Point(311, 181);
+			this.uneActualVelocity.Maximum = decimal.MaxValue;
+			this.uneActualVelocity.Minimum = decimal.MinValue;
 			this.uneActualVelocity.Name = "uneActualVelocity";
 			this.uneActualVelocity.ReadOnly = true;
 			this.uneActualVelocity.Size = new System.Drawing.Size(120, 20);
@@ -296,9 +300,8 @@ namespace BridgeTest.Device
 			if (disk != null)
 			{
 				chkEnable.Checked = disk.IsEnabled;
-				// Convert.ToDecimal throws on NaN. NumericUpDown.Value throws outside
-				// Minimum..Maximum, which stay at the defaults of 0..100 here, so a velocity of
-				// 120 rps or -1 rps throws.
+				// Convert.ToDecimal throws on NaN. Minimum..Maximum spans every decimal, so a
+				// velocity of 120 rps or -1 rps is shown as it is.
 				uneTargetVelocity.Value = Convert.ToDecimal(disk.GetTargetVelocity());
 
 				if (disk.ModeOfOperation == DiffuserDiskMode.VelocityMode)

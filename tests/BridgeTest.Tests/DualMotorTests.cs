@@ -81,6 +81,15 @@ namespace BridgeTest.Tests
             // The node reports a new actual velocity (TPDO1).
             TestSupport.Bridge1.SetDeviceValue(0x15, 0x2003, 0, BitConverter.GetBytes(12.5f));
             Assert.True(UiPump.Until(() => UiPump.Field<NumericUpDown>(window, "uneActualVelocity").Value == 12.5m));
+            // Velocities past the boxes' first range of 0 to 100 rps show as well.
+            TestSupport.Bridge1.SetDeviceValue(0x15, 0x2003, 0, BitConverter.GetBytes(-120.25f));
+            Assert.True(UiPump.Until(() => UiPump.Field<NumericUpDown>(window, "uneActualVelocity").Value == -120.25m));
+            NodeBuilder builder = UiPump.Field<NodeBuilder>(window, "nodeBuilder1");
+            UiPump.Field<Button>(builder, "btnCreate").PerformClick();
+            TestSupport.Bridge1.SetDeviceValue(0x15, 0x2002, 0, BitConverter.GetBytes(150f));
+            UiPump.Field<Button>(builder, "btnCreate").PerformClick();
+            Assert.Equal(150m, UiPump.Field<NumericUpDown>(window, "uneTargetVelocity").Value);
+            Assert.True(enable.Enabled);
             Close(window, "nodeBuilder1");
             main.Close();
         }
