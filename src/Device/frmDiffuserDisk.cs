@@ -74,6 +74,10 @@ namespace BridgeTest.Device
 				{
 					components.Dispose();
 				}
+				if (disk != null)
+				{
+					disk.Dispose();
+				}
 			}
 
 			base.Dispose(disposing);

@@ -41,13 +41,6 @@ namespace BridgeTest.Tests
             return shown;
         }
 
-        /// <summary>Clear, then close, so the window's device lets go of the bridge.</summary>
-        private static void Close(Form window, string builderField)
-        {
-            UiPump.Field<Button>(UiPump.Field<NodeBuilder>(window, builderField), "btnCreate").PerformClick();
-            window.Close();
-        }
-
         /// <summary>How many devices of type T still take the bridge's PDOs: none once their window is closed.</summary>
         private static int OnTheBridge<T>()
         {
@@ -90,7 +83,10 @@ namespace BridgeTest.Tests
             UiPump.Field<Button>(builder, "btnCreate").PerformClick();
             Assert.Equal(150m, UiPump.Field<NumericUpDown>(window, "uneTargetVelocity").Value);
             Assert.True(enable.Enabled);
-            Close(window, "nodeBuilder1");
+
+            // Closed with the node still created, the window lets go of the disk.
+            window.Close();
+            Assert.Equal(0, OnTheBridge<DiffuserDisk>());
             main.Close();
         }
 
