@@ -285,7 +285,9 @@ namespace BridgeTest.Device
             if (this.ndWheel != null)
             {
                 this.chkEnabled.Checked = this.ndWheel.IsEnabled;
+                this.syncLLWithHardware = false;
                 this.nslLightLevel.Value = this.ndWheel.TargetLightLevelPercent;
+                this.syncLLWithHardware = true;
                 this.UpdateMovingIndicator(this.ndWheel.IsMoving);
                 this.UpdateHomingIndicator(this.ndWheel.IsHoming);
             }

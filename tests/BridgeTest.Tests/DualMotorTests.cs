@@ -111,7 +111,7 @@ namespace BridgeTest.Tests
             Assert.True(UiPump.Field<CheckBox>(window, "chkEnabled").Checked);
             Assert.Equal(50.0, Convert.ToDouble(slider.Value));
 
-            // Create sends the target it read back to the wheel; that move ends when the node reports it.
+            // Create shows the target it read back without sending it to the wheel again.
             CheckBox movingBox = UiPump.Field<CheckBox>(window, "chkMoving");
             Assert.True(UiPump.Until(() => !movingBox.Checked));
             List<bool> moving = Record(movingBox);
