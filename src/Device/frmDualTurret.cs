@@ -187,12 +187,11 @@ namespace BridgeTest.Device
 
                 int actualPosition = objectiveTurret.GetActualPosition();
                 UpdateObjectiveTurretActualPosition(actualPosition);
+                UpdateObjectiveTurretConfigurationControls();
                 // Setting Value raises ValueChanged, which sends this same position back to the
                 // turret as the desired position. Value must also lie within the current Minimum
-                // and Maximum, or the setter throws.
+                // and Maximum, or the setter throws, so the configuration sets them first.
                 uneObjectiveDesiredPosition.Value = actualPosition;
-
-                UpdateObjectiveTurretConfigurationControls();
             }
             if (zoomTurret != null)
             {

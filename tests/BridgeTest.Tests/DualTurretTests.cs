@@ -95,6 +95,14 @@ namespace BridgeTest.Tests
             Assert.False(C<TabPage>(window, "tabPageObjective").Enabled);
             Assert.False(C<TabPage>(window, "tabPageZoom").Enabled);
             Assert.Null(C<frmDualTurretPower>(window, "frmDualTurretPower1").ObjectiveTurret);
+
+            // A turret with more positions than before, at a position past the old last one.
+            TestSupport.Bridge1.SetDeviceValue(Node, DTObjectiveTurret.PositionsIndex, 0, new byte[] { 8 });
+            TestSupport.Bridge1.SetDeviceValue(Node, DTObjectiveTurret.ActualPositionIndex, 0, new byte[] { 7 });
+            Create(window, UiPump.RepoPath("stubs/dcf/DualTurret.dcf"));
+            Assert.Equal(8m, C<NumericUpDown>(window, "uneObjectiveDesiredPosition").Maximum);
+            Assert.Equal(7m, C<NumericUpDown>(window, "uneObjectiveDesiredPosition").Value);
+            Assert.True(C<TabPage>(window, "tabPageObjective").Enabled);
             Close(window, main);
         }
 
