@@ -116,7 +116,7 @@ namespace BridgeTest.Device
             // 
             // timer1
             // 
-            this.timer1.Enabled = true;
+            this.timer1.Enabled = false;
             this.timer1.Interval = 333;
             this.timer1.Tick += new System.EventHandler(this.timer1_Tick);
             // 
