@@ -271,10 +271,13 @@ namespace BridgeTest.Device
             {
                 HighResolutionTimer fileTimer = new HighResolutionTimer();
                 fileTimer.Start();
-                // ReadRampFile swallows its own errors and returns whatever lines it parsed before
-                // the failure, or an empty array. That partial or empty buffer is still sent to
+                // ReadRampFile shows its own errors and then returns null, and nothing is sent to
                 // the device.
                 ushort[] rampInfo = ReadRampFile(ofdDownloadRamp.FileName);
+                if (rampInfo == null)
+                {
+                    return;
+                }
                 string msg = string.Format("Read ramp from file in {0}ms", fileTimer.ElapsedMilliseconds);
                 Console.WriteLine(msg);
 
@@ -388,8 +391,8 @@ namespace BridgeTest.Device
                     while ((s = file.ReadLine()) != null)
                     {
                         // The file format is one unsigned 16-bit value per line in decimal. A
-                        // blank line or a value outside 0..65535 throws, which ends the read at
-                        // that line. For example, the lines "100", "200", "x" give {100, 200}.
+                        // blank line or a value outside 0..65535 throws, which refuses the whole
+                        // file. For example, the lines "100", "200", "x" give null.
                         list.Add(Convert.ToUInt16(s));
                     }
                 }
@@ -398,6 +401,8 @@ namespace BridgeTest.Device
             {
                 Console.WriteLine("The file could not be read:");
                 Console.WriteLine(e.Message);
+                MessageBox.Show(e.Message, "Ramp Download Error");
+                return null;
             }
 
             ushort[] rampInfo = new ushort[list.Count];

@@ -411,6 +411,10 @@ namespace BridgeTest.Device
                 var hkTimer = new HighResolutionTimer();
                 hkTimer.Start();
                 var rampInfo = ReadRampFile(ofdDownloadRamp.FileName);
+                if (rampInfo == null)
+                {
+                    return;
+                }
                 string msg = string.Format("Read ramp from file in {0}ms", hkTimer.ElapsedMilliseconds);
                 Console.WriteLine(msg);
                 totalTimer.Start();
@@ -448,9 +452,9 @@ namespace BridgeTest.Device
         }
         /// <summary>
         /// Reads one unsigned 16-bit value per line. If a line cannot be read or converted, the
-        /// error is logged and the values read before it are still returned. An empty file gives an
-        /// empty array. A blank line, a line that is not a number, or a value outside 0..65535 ends
-        /// the read at that line.
+        /// error is shown and null is returned, so nothing is downloaded. An empty file gives an
+        /// empty array. A blank line, a line that is not a number, or a value outside 0..65535
+        /// refuses the whole file.
         /// </summary>
         static ushort[] ReadRampFile(string fileName)
         {
@@ -470,6 +474,8 @@ namespace BridgeTest.Device
             {
                 Console.WriteLine("The file could not be read:");
                 Console.WriteLine(ex.Message);
+                MessageBox.Show(ex.Message, "Ramp Download Error");
+                return null;
             }
             var arr = new ushort[rampInfo.Count];
             rampInfo.CopyTo(0, arr, 0, arr.Length);

@@ -117,6 +117,10 @@ namespace BridgeTest.Tests
             Assert.True(Checked(window, "chkR3Valid"));
             Assert.False(Checked(window, "chkR1Valid"));
             Assert.Equal(new byte[] { 100, 0, 200, 0, 255, 255, 0, 0 }, Device(node, 0x2007, 3));
+            // A file with a line that is no number is refused with a message; the ramp stays as it was.
+            Assert.Single(UiPump.MessageBoxes(() => InFileDialog(window, "ofdDownloadRamp", TempFile("1\nx\n2\n"), "btnDownloadRamp")));
+            Assert.Equal("4", Text(window, "txtR3Size"));
+            Assert.Equal(new byte[] { 100, 0, 200, 0, 255, 255, 0, 0 }, Device(node, 0x2007, 3));
             string back = TempFile(null);
             InFileDialog(window, "sfdUploadRamp", back, "btnUploadRamp");
             Assert.Equal(File.ReadAllLines(file), File.ReadAllLines(back));
