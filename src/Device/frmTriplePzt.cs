@@ -206,12 +206,10 @@ namespace BridgeTest.Device
 
         private void SetRampStatusControls()
         {
-            // Only sets boxes, never clears them. After a download, a ramp that stops being valid
-            // keeps its tick until the form is rebuilt.
-            if (triplePzt.IsRampValid(1)) chkR1Valid.Checked = true;
-            if (triplePzt.IsRampValid(2)) chkR2Valid.Checked = true;
-            if (triplePzt.IsRampValid(3)) chkR3Valid.Checked = true;
-            if (triplePzt.IsRampValid(4)) chkR4Valid.Checked = true;
+            chkR1Valid.Checked = triplePzt.IsRampValid(1);
+            chkR2Valid.Checked = triplePzt.IsRampValid(2);
+            chkR3Valid.Checked = triplePzt.IsRampValid(3);
+            chkR4Valid.Checked = triplePzt.IsRampValid(4);
         }
 
         private void SetEnabledControls()

@@ -183,22 +183,10 @@ namespace BridgeTest.Device
 
         private void SetRampStatusControls()
         {
-            if (ramper.IsRampValid( 1 ))
-            {
-                chkR1Valid.Checked = true;
-            }
-            if (ramper.IsRampValid( 2 ))
-            {
-                chkR2Valid.Checked = true;
-            }
-            if (ramper.IsRampValid( 3 ))
-            {
-                chkR3Valid.Checked = true;
-            }
-            if (ramper.IsRampValid( 4 ))
-            {
-                chkR4Valid.Checked = true;
-            }
+            chkR1Valid.Checked = ramper.IsRampValid( 1 );
+            chkR2Valid.Checked = ramper.IsRampValid( 2 );
+            chkR3Valid.Checked = ramper.IsRampValid( 3 );
+            chkR4Valid.Checked = ramper.IsRampValid( 4 );
         }
         #endregion PowfocRamp Methods
 

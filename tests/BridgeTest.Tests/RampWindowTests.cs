@@ -126,8 +126,11 @@ namespace BridgeTest.Tests
             Assert.Equal(File.ReadAllLines(file), File.ReadAllLines(back));
 
             TestSupport.Bridge1.SetDeviceValue(node, 0x2003, 4, BitConverter.GetBytes(400f));
+            // The node now finds ramp 3 invalid.
+            TestSupport.Bridge1.SetDeviceValue(node, 0x2004, 3, new byte[] { 0 });
             Click(window, "btnGetRampOptions");
             Assert.Equal("400", Text(window, "txtR4Rate"));
+            Assert.False(Checked(window, "chkR3Valid"));
             Type(window, "txtR2Rate", "250");
             Type(window, "txtR2Trigger", "7");
             if (gains)
