@@ -480,97 +480,104 @@ namespace BridgeTest.Device
         {
             triplePzt.MakeDeviceStateCurrent();
 
-            // An empty box is skipped and leaves the device value as it is. Any other text must
-            // parse, or Convert throws, and the writes after it in this method are not made.
-            // Writes made before the bad box stay on the device.
-            if (txtR1Rate.Text != string.Empty)
+            try
             {
-                // Convert.ToSingle uses the current culture, so the decimal separator depends on
-                // the machine's regional settings.
-                triplePzt.SetRampRate(1, Convert.ToSingle(txtR1Rate.Text));
-            }
-            if (txtR2Rate.Text != string.Empty)
-            {
-                triplePzt.SetRampRate(2, Convert.ToSingle(txtR2Rate.Text));
-            }
-            if (txtR3Rate.Text != string.Empty)
-            {
-                triplePzt.SetRampRate(3, Convert.ToSingle(txtR3Rate.Text));
-            }
-            if (txtR4Rate.Text != string.Empty)
-            {
-                triplePzt.SetRampRate(4, Convert.ToSingle(txtR4Rate.Text));
-            }
+                // An empty box is skipped and leaves the device value as it is. Any other text must
+                // parse, or Convert throws, and the writes after it in this method are not made.
+                // Writes made before the bad box stay on the device, and a message shows the error.
+                if (txtR1Rate.Text != string.Empty)
+                {
+                    // Convert.ToSingle uses the current culture, so the decimal separator depends on
+                    // the machine's regional settings.
+                    triplePzt.SetRampRate(1, Convert.ToSingle(txtR1Rate.Text));
+                }
+                if (txtR2Rate.Text != string.Empty)
+                {
+                    triplePzt.SetRampRate(2, Convert.ToSingle(txtR2Rate.Text));
+                }
+                if (txtR3Rate.Text != string.Empty)
+                {
+                    triplePzt.SetRampRate(3, Convert.ToSingle(txtR3Rate.Text));
+                }
+                if (txtR4Rate.Text != string.Empty)
+                {
+                    triplePzt.SetRampRate(4, Convert.ToSingle(txtR4Rate.Text));
+                }
 
-            if (txtR1Trigger.Text != string.Empty)
-            {
-                triplePzt.SetTriggerFrameRegister(1, Convert.ToUInt32(txtR1Trigger.Text));
-            }
-            if (txtR2Trigger.Text != string.Empty)
-            {
-                triplePzt.SetTriggerFrameRegister(2, Convert.ToUInt32(txtR2Trigger.Text));
-            }
-            if (txtR3Trigger.Text != string.Empty)
-            {
-                triplePzt.SetTriggerFrameRegister(3, Convert.ToUInt32(txtR3Trigger.Text));
-            }
-            if (txtR4Trigger.Text != string.Empty)
-            {
-                triplePzt.SetTriggerFrameRegister(4, Convert.ToUInt32(txtR4Trigger.Text));
-            }
+                if (txtR1Trigger.Text != string.Empty)
+                {
+                    triplePzt.SetTriggerFrameRegister(1, Convert.ToUInt32(txtR1Trigger.Text));
+                }
+                if (txtR2Trigger.Text != string.Empty)
+                {
+                    triplePzt.SetTriggerFrameRegister(2, Convert.ToUInt32(txtR2Trigger.Text));
+                }
+                if (txtR3Trigger.Text != string.Empty)
+                {
+                    triplePzt.SetTriggerFrameRegister(3, Convert.ToUInt32(txtR3Trigger.Text));
+                }
+                if (txtR4Trigger.Text != string.Empty)
+                {
+                    triplePzt.SetTriggerFrameRegister(4, Convert.ToUInt32(txtR4Trigger.Text));
+                }
 
-            if (txtR1GainA.Text != string.Empty)
-            {
-                // Gain index 1, 2 and 3 map to columns A, B and C, the same mapping
-                // SetControlValues uses when reading.
-                triplePzt.SetRampGain(1, 1, Convert.ToUInt32(txtR1GainA.Text), false);
-            }
-            if (txtR1GainB.Text != string.Empty)
-            {
-                triplePzt.SetRampGain(1, 2, Convert.ToUInt32(txtR1GainB.Text), false);
-            }
-            if (txtR1GainC.Text != string.Empty)
-            {
-                triplePzt.SetRampGain(1, 3, Convert.ToUInt32(txtR1GainC.Text), false);
-            }
+                if (txtR1GainA.Text != string.Empty)
+                {
+                    // Gain index 1, 2 and 3 map to columns A, B and C, the same mapping
+                    // SetControlValues uses when reading.
+                    triplePzt.SetRampGain(1, 1, Convert.ToUInt32(txtR1GainA.Text), false);
+                }
+                if (txtR1GainB.Text != string.Empty)
+                {
+                    triplePzt.SetRampGain(1, 2, Convert.ToUInt32(txtR1GainB.Text), false);
+                }
+                if (txtR1GainC.Text != string.Empty)
+                {
+                    triplePzt.SetRampGain(1, 3, Convert.ToUInt32(txtR1GainC.Text), false);
+                }
 
-            if (txtR2GainA.Text != string.Empty)
-            {
-                triplePzt.SetRampGain(2, 1, Convert.ToUInt32(txtR2GainA.Text), false);
-            }
-            if (txtR2GainB.Text != string.Empty)
-            {
-                triplePzt.SetRampGain(2, 2, Convert.ToUInt32(txtR2GainB.Text), false);
-            }
-            if (txtR2GainC.Text != string.Empty)
-            {
-                triplePzt.SetRampGain(2, 3, Convert.ToUInt32(txtR2GainC.Text), false);
-            }
+                if (txtR2GainA.Text != string.Empty)
+                {
+                    triplePzt.SetRampGain(2, 1, Convert.ToUInt32(txtR2GainA.Text), false);
+                }
+                if (txtR2GainB.Text != string.Empty)
+                {
+                    triplePzt.SetRampGain(2, 2, Convert.ToUInt32(txtR2GainB.Text), false);
+                }
+                if (txtR2GainC.Text != string.Empty)
+                {
+                    triplePzt.SetRampGain(2, 3, Convert.ToUInt32(txtR2GainC.Text), false);
+                }
 
-            if (txtR3GainA.Text != string.Empty)
-            {
-                triplePzt.SetRampGain(3, 1, Convert.ToUInt32(txtR3GainA.Text), false);
-            }
-            if (txtR3GainB.Text != string.Empty)
-            {
-                triplePzt.SetRampGain(3, 2, Convert.ToUInt32(txtR3GainB.Text), false);
-            }
-            if (txtR3GainC.Text != string.Empty)
-            {
-                triplePzt.SetRampGain(3, 3, Convert.ToUInt32(txtR3GainC.Text), false);
-            }
+                if (txtR3GainA.Text != string.Empty)
+                {
+                    triplePzt.SetRampGain(3, 1, Convert.ToUInt32(txtR3GainA.Text), false);
+                }
+                if (txtR3GainB.Text != string.Empty)
+                {
+                    triplePzt.SetRampGain(3, 2, Convert.ToUInt32(txtR3GainB.Text), false);
+                }
+                if (txtR3GainC.Text != string.Empty)
+                {
+                    triplePzt.SetRampGain(3, 3, Convert.ToUInt32(txtR3GainC.Text), false);
+                }
 
-            if (txtR4GainA.Text != string.Empty)
-            {
-                triplePzt.SetRampGain(4, 1, Convert.ToUInt32(txtR4GainA.Text), false);
+                if (txtR4GainA.Text != string.Empty)
+                {
+                    triplePzt.SetRampGain(4, 1, Convert.ToUInt32(txtR4GainA.Text), false);
+                }
+                if (txtR4GainB.Text != string.Empty)
+                {
+                    triplePzt.SetRampGain(4, 2, Convert.ToUInt32(txtR4GainB.Text), false);
+                }
+                if (txtR4GainC.Text != string.Empty)
+                {
+                    triplePzt.SetRampGain(4, 3, Convert.ToUInt32(txtR4GainC.Text), false);
+                }
             }
-            if (txtR4GainB.Text != string.Empty)
+            catch (FormatException fe)
             {
-                triplePzt.SetRampGain(4, 2, Convert.ToUInt32(txtR4GainB.Text), false);
-            }
-            if (txtR4GainC.Text != string.Empty)
-            {
-                triplePzt.SetRampGain(4, 3, Convert.ToUInt32(txtR4GainC.Text), false);
+                MessageBox.Show(fe.Message, "Ramp Options Error");
             }
         }
 

@@ -540,17 +540,24 @@ namespace BridgeTest.Device
 
         private void btnSetRampOptions_Click( object sender, EventArgs e )
         {
-            // Empty fields are skipped and leave that setting unchanged. Text that is not a number
-            // throws, and the settings before it have already been sent.
-            if (txtR1Rate.Text != string.Empty) ramper.SetRampRate( 1, Convert.ToSingle( txtR1Rate.Text ) );
-            if (txtR2Rate.Text != string.Empty) ramper.SetRampRate( 2, Convert.ToSingle( txtR2Rate.Text ) );
-            if (txtR3Rate.Text != string.Empty) ramper.SetRampRate( 3, Convert.ToSingle( txtR3Rate.Text ) );
-            if (txtR4Rate.Text != string.Empty) ramper.SetRampRate( 4, Convert.ToSingle( txtR4Rate.Text ) );
+            try
+            {
+                // Empty fields are skipped and leave that setting unchanged. Text that is not a number
+                // throws, the settings before it have already been sent, and a message shows the error.
+                if (txtR1Rate.Text != string.Empty) ramper.SetRampRate( 1, Convert.ToSingle( txtR1Rate.Text ) );
+                if (txtR2Rate.Text != string.Empty) ramper.SetRampRate( 2, Convert.ToSingle( txtR2Rate.Text ) );
+                if (txtR3Rate.Text != string.Empty) ramper.SetRampRate( 3, Convert.ToSingle( txtR3Rate.Text ) );
+                if (txtR4Rate.Text != string.Empty) ramper.SetRampRate( 4, Convert.ToSingle( txtR4Rate.Text ) );
 
-            if (txtR1Trigger.Text != string.Empty) ramper.SetTriggerFrame( 1, Convert.ToUInt32( txtR1Trigger.Text ) );
-            if (txtR2Trigger.Text != string.Empty) ramper.SetTriggerFrame( 2, Convert.ToUInt32( txtR2Trigger.Text ) );
-            if (txtR3Trigger.Text != string.Empty) ramper.SetTriggerFrame( 3, Convert.ToUInt32( txtR3Trigger.Text ) );
-            if (txtR4Trigger.Text != string.Empty) ramper.SetTriggerFrame( 4, Convert.ToUInt32( txtR4Trigger.Text ) );
+                if (txtR1Trigger.Text != string.Empty) ramper.SetTriggerFrame( 1, Convert.ToUInt32( txtR1Trigger.Text ) );
+                if (txtR2Trigger.Text != string.Empty) ramper.SetTriggerFrame( 2, Convert.ToUInt32( txtR2Trigger.Text ) );
+                if (txtR3Trigger.Text != string.Empty) ramper.SetTriggerFrame( 3, Convert.ToUInt32( txtR3Trigger.Text ) );
+                if (txtR4Trigger.Text != string.Empty) ramper.SetTriggerFrame( 4, Convert.ToUInt32( txtR4Trigger.Text ) );
+            }
+            catch (FormatException fe)
+            {
+                MessageBox.Show(fe.Message, "Ramp Options Error");
+            }
         }
 
         private void frmBridgeRamper_Load( object sender, EventArgs e )

@@ -140,6 +140,9 @@ namespace BridgeTest.Tests
             Click(window, "btnSetRampOptions");
             Assert.Equal(250f, BitConverter.ToSingle(Device(node, 0x2003, 2), 0));
             Assert.Equal(7u, BitConverter.ToUInt32(Device(node, 0x2008, 2), 0));
+            // Text that is no number is refused with a message.
+            Type(window, "txtR3Rate", "fast");
+            Assert.Single(UiPump.MessageBoxes(() => Click(window, "btnSetRampOptions")));
 
             Click(window, "btnPlay");
             Assert.True(UiPump.Until(() => Checked(window, "rdoRampStateStart")), "start");
