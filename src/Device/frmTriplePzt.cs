@@ -371,8 +371,8 @@ namespace BridgeTest.Device
                     System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.Arrow;
                 }
 
-                // Reached only when GetRampBuffer did not throw. Write errors inside SaveRampFile
-                // go only to the console, so the user sees no message if the save fails.
+                // Reached only when GetRampBuffer did not throw. SaveRampFile shows its own write
+                // errors in a message.
                 SaveRampFile(sfdUploadRamp.FileName, rampInfo);
             }
         }
@@ -426,6 +426,7 @@ namespace BridgeTest.Device
             {
                 Console.WriteLine("The file could not be written:");
                 Console.WriteLine(e.Message);
+                MessageBox.Show(e.Message, "Ramp Upload Error");
             }
         }
 

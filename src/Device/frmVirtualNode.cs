@@ -471,7 +471,7 @@ namespace BridgeTest.Device
         }
         /// <summary>
         /// Writes one value per line, the same format ReadRampFile accepts, so an uploaded ramp can
-        /// be downloaded again. Write errors are only logged to the console.
+        /// be downloaded again. Write errors are logged to the console and shown in a message.
         /// </summary>
         static void SaveRampFile(string fileName, IEnumerable<ushort> rampInfo)
         {
@@ -489,6 +489,7 @@ namespace BridgeTest.Device
             {
                 Console.WriteLine("The file could not be written:");
                 Console.WriteLine(ex.Message);
+                MessageBox.Show(ex.Message, "Ramp Upload Error");
             }
         }
 
