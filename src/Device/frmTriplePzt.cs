@@ -80,6 +80,7 @@ namespace BridgeTest.Device
                 // Unhooks the handler before the instance is dropped, so a late state event cannot
                 // reach this form for a device it no longer holds.
                 triplePzt.RampStateChanged -= new EventHandler<RampStateChangedEventArgs>(vn_OnRampStateChange);
+                triplePzt.Dispose();
 
                 // With triplePzt left null, SetEnabledControls is not called, so the groups keep
                 // whatever enabled state they had before.
