@@ -932,6 +932,8 @@ namespace BridgeTest.Device
       // The device is built on EllalinCanBridge.Instance, not on the bridge passed to the
       // constructor.
       IDS301Device node = new EllalinCanDS301Device(nodeid, dc, EllalinCanBridge.Instance);
+      if (this.llc != null)
+        this.llc.Dispose();
       this.llc = new LedLlc(node);
       this.llc.AverageCurrentChanged += new EventHandler<Ellalin.Metrology.Can.DS401.AnalogInput16ChangedEventArgs>(llc_AverageCurrentChanged);
       this.llc.PeakCurrentChanged += new EventHandler<Ellalin.Metrology.Can.DS401.AnalogInput16ChangedEventArgs>(llc_PeakCurrentChanged);
