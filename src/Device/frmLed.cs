@@ -1130,8 +1130,8 @@ namespace BridgeTest.Device
         }
         this.chkLedEnable.Checked = this.llc.IsEnabled ? true : false;
         float pct = llc.GetLightLevelPercent();
-        this.llcSlider.Value = pct;
         userChange = false;
+        this.llcSlider.Value = pct;
         this.pwmSlider.Maximum = Convert.ToInt32(llc.MaxPwmFrequency);
         // This gives ten tick marks across the range. For example, a maximum of 100000 gives a
         // tick every 10000. Maximum is assigned before Minimum and Value so that the device value
@@ -1140,9 +1140,9 @@ namespace BridgeTest.Device
         this.pwmSlider.Minimum = Convert.ToInt32(llc.MinPwmFrequency);
         uint freq = llc.GetPwmFrequency();
         this.pwmSlider.Value = freq;
-        userChange = true;
         uint phase = llc.GetPwmPhase();
         this.phaseSlider.Value = phase;
+        userChange = true;
         if (llc.CommunicationProfile.Identity.ProductCode == 645010701u)
         {
           this.chkPulseIntegration.Checked = this.llc.IsPulseIntegrated ? true : false;
