@@ -101,8 +101,9 @@ namespace BridgeTest.Device
             if (sensor != null)
             {
                 // Detaching the handler stops later change events from writing into this form's
-                // text box.
+                // text box; disposing the sensor lets go of the bridge.
                 sensor.TemperatureChanged -= sensor_TemperatureChanged;
+                sensor.Dispose();
             }
         }
 
