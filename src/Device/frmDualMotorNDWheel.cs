@@ -61,6 +61,7 @@ namespace BridgeTest.Device
             : this()
         {
             this.ellalinCanBridge = bridge;
+            this.SetEnabledControls();
         }
         
         protected override void Dispose(bool disposing)
@@ -68,6 +69,10 @@ namespace BridgeTest.Device
             if (disposing && (components != null))
             {
                 components.Dispose();
+            }
+            if (disposing && (ndWheel != null))
+            {
+                ndWheel.Dispose();
             }
             base.Dispose(disposing);
         }
@@ -280,7 +285,9 @@ namespace BridgeTest.Device
             if (this.ndWheel != null)
             {
                 this.chkEnabled.Checked = this.ndWheel.IsEnabled;
+                this.syncLLWithHardware = false;
                 this.nslLightLevel.Value = this.ndWheel.TargetLightLevelPercent;
+                this.syncLLWithHardware = true;
                 this.UpdateMovingIndicator(this.ndWheel.IsMoving);
                 this.UpdateHomingIndicator(this.ndWheel.IsHoming);
             }
@@ -292,12 +299,12 @@ namespace BridgeTest.Device
         }
 
         /// <summary>
-        /// Reads IsHomed from the wheel, so this must run only while ndWheel is set.
+        /// Reads IsHomed from the wheel while ndWheel is set; without a wheel, Homed is cleared.
         /// </summary>
         private void UpdateHomingIndicator(bool value)
         {
             this.chkHoming.Checked = value;
-            this.chkIsHomed.Checked = this.ndWheel.IsHomed;
+            this.chkIsHomed.Checked = this.ndWheel != null && this.ndWheel.IsHomed;
         }
 
         /// <summary>
@@ -322,6 +329,11 @@ namespace BridgeTest.Device
         private void OnMoveComplete(object sender, EventArgs e)
         {
             this.UpdateMovingIndicator(false);
+            // The update may run after the node was cleared; then there is no wheel to read.
+            if (this.ndWheel == null)
+            {
+                return;
+            }
             // Clearing the flag first stops this write-back from sending another SetLightLevel to
             // the wheel.
             this.syncLLWithHardware = false;

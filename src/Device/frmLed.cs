@@ -932,6 +932,8 @@ namespace BridgeTest.Device
       // The device is built on EllalinCanBridge.Instance, not on the bridge passed to the
       // constructor.
       IDS301Device node = new EllalinCanDS301Device(nodeid, dc, EllalinCanBridge.Instance);
+      if (this.llc != null)
+        this.llc.Dispose();
       this.llc = new LedLlc(node);
       this.llc.AverageCurrentChanged += new EventHandler<Ellalin.Metrology.Can.DS401.AnalogInput16ChangedEventArgs>(llc_AverageCurrentChanged);
       this.llc.PeakCurrentChanged += new EventHandler<Ellalin.Metrology.Can.DS401.AnalogInput16ChangedEventArgs>(llc_PeakCurrentChanged);
@@ -1128,8 +1130,8 @@ namespace BridgeTest.Device
         }
         this.chkLedEnable.Checked = this.llc.IsEnabled ? true : false;
         float pct = llc.GetLightLevelPercent();
-        this.llcSlider.Value = pct;
         userChange = false;
+        this.llcSlider.Value = pct;
         this.pwmSlider.Maximum = Convert.ToInt32(llc.MaxPwmFrequency);
         // This gives ten tick marks across the range. For example, a maximum of 100000 gives a
         // tick every 10000. Maximum is assigned before Minimum and Value so that the device value
@@ -1138,9 +1140,9 @@ namespace BridgeTest.Device
         this.pwmSlider.Minimum = Convert.ToInt32(llc.MinPwmFrequency);
         uint freq = llc.GetPwmFrequency();
         this.pwmSlider.Value = freq;
-        userChange = true;
         uint phase = llc.GetPwmPhase();
         this.phaseSlider.Value = phase;
+        userChange = true;
         if (llc.CommunicationProfile.Identity.ProductCode == 645010701u)
         {
           this.chkPulseIntegration.Checked = this.llc.IsPulseIntegrated ? true : false;

@@ -80,6 +80,7 @@ namespace BridgeTest.Device
                 // Unhooks the handler before the instance is dropped, so a late state event cannot
                 // reach this form for a device it no longer holds.
                 triplePzt.RampStateChanged -= new EventHandler<RampStateChangedEventArgs>(vn_OnRampStateChange);
+                triplePzt.Dispose();
 
                 // With triplePzt left null, SetEnabledControls is not called, so the groups keep
                 // whatever enabled state they had before.
@@ -206,12 +207,10 @@ namespace BridgeTest.Device
 
         private void SetRampStatusControls()
         {
-            // Only sets boxes, never clears them. After a download, a ramp that stops being valid
-            // keeps its tick until the form is rebuilt.
-            if (triplePzt.IsRampValid(1)) chkR1Valid.Checked = true;
-            if (triplePzt.IsRampValid(2)) chkR2Valid.Checked = true;
-            if (triplePzt.IsRampValid(3)) chkR3Valid.Checked = true;
-            if (triplePzt.IsRampValid(4)) chkR4Valid.Checked = true;
+            chkR1Valid.Checked = triplePzt.IsRampValid(1);
+            chkR2Valid.Checked = triplePzt.IsRampValid(2);
+            chkR3Valid.Checked = triplePzt.IsRampValid(3);
+            chkR4Valid.Checked = triplePzt.IsRampValid(4);
         }
 
         private void SetEnabledControls()
@@ -271,10 +270,13 @@ namespace BridgeTest.Device
             {
                 HighResolutionTimer fileTimer = new HighResolutionTimer();
                 fileTimer.Start();
-                // ReadRampFile swallows its own errors and returns whatever lines it parsed before
-                // the failure, or an empty array. That partial or empty buffer is still sent to
+                // ReadRampFile shows its own errors and then returns null, and nothing is sent to
                 // the device.
                 ushort[] rampInfo = ReadRampFile(ofdDownloadRamp.FileName);
+                if (rampInfo == null)
+                {
+                    return;
+                }
                 string msg = string.Format("Read ramp from file in {0}ms", fileTimer.ElapsedMilliseconds);
                 Console.WriteLine(msg);
 
@@ -370,8 +372,8 @@ namespace BridgeTest.Device
                     System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.Arrow;
                 }
 
-                // Reached only when GetRampBuffer did not throw. Write errors inside SaveRampFile
-                // go only to the console, so the user sees no message if the save fails.
+                // Reached only when GetRampBuffer did not throw. SaveRampFile shows its own write
+                // errors in a message.
                 SaveRampFile(sfdUploadRamp.FileName, rampInfo);
             }
         }
@@ -388,8 +390,8 @@ namespace BridgeTest.Device
                     while ((s = file.ReadLine()) != null)
                     {
                         // The file format is one unsigned 16-bit value per line in decimal. A
-                        // blank line or a value outside 0..65535 throws, which ends the read at
-                        // that line. For example, the lines "100", "200", "x" give {100, 200}.
+                        // blank line or a value outside 0..65535 throws, which refuses the whole
+                        // file. For example, the lines "100", "200", "x" give null.
                         list.Add(Convert.ToUInt16(s));
                     }
                 }
@@ -398,6 +400,8 @@ namespace BridgeTest.Device
             {
                 Console.WriteLine("The file could not be read:");
                 Console.WriteLine(e.Message);
+                MessageBox.Show(e.Message, "Ramp Download Error");
+                return null;
             }
 
             ushort[] rampInfo = new ushort[list.Count];
@@ -423,6 +427,7 @@ namespace BridgeTest.Device
             {
                 Console.WriteLine("The file could not be written:");
                 Console.WriteLine(e.Message);
+                MessageBox.Show(e.Message, "Ramp Upload Error");
             }
         }
 
@@ -477,97 +482,104 @@ namespace BridgeTest.Device
         {
             triplePzt.MakeDeviceStateCurrent();
 
-            // An empty box is skipped and leaves the device value as it is. Any other text must
-            // parse, or Convert throws, and the writes after it in this method are not made.
-            // Writes made before the bad box stay on the device.
-            if (txtR1Rate.Text != string.Empty)
+            try
             {
-                // Convert.ToSingle uses the current culture, so the decimal separator depends on
-                // the machine's regional settings.
-                triplePzt.SetRampRate(1, Convert.ToSingle(txtR1Rate.Text));
-            }
-            if (txtR2Rate.Text != string.Empty)
-            {
-                triplePzt.SetRampRate(2, Convert.ToSingle(txtR2Rate.Text));
-            }
-            if (txtR3Rate.Text != string.Empty)
-            {
-                triplePzt.SetRampRate(3, Convert.ToSingle(txtR3Rate.Text));
-            }
-            if (txtR4Rate.Text != string.Empty)
-            {
-                triplePzt.SetRampRate(4, Convert.ToSingle(txtR4Rate.Text));
-            }
+                // An empty box is skipped and leaves the device value as it is. Any other text must
+                // parse, or Convert throws, and the writes after it in this method are not made.
+                // Writes made before the bad box stay on the device, and a message shows the error.
+                if (txtR1Rate.Text != string.Empty)
+                {
+                    // Convert.ToSingle uses the current culture, so the decimal separator depends on
+                    // the machine's regional settings.
+                    triplePzt.SetRampRate(1, Convert.ToSingle(txtR1Rate.Text));
+                }
+                if (txtR2Rate.Text != string.Empty)
+                {
+                    triplePzt.SetRampRate(2, Convert.ToSingle(txtR2Rate.Text));
+                }
+                if (txtR3Rate.Text != string.Empty)
+                {
+                    triplePzt.SetRampRate(3, Convert.ToSingle(txtR3Rate.Text));
+                }
+                if (txtR4Rate.Text != string.Empty)
+                {
+                    triplePzt.SetRampRate(4, Convert.ToSingle(txtR4Rate.Text));
+                }
 
-            if (txtR1Trigger.Text != string.Empty)
-            {
-                triplePzt.SetTriggerFrameRegister(1, Convert.ToUInt32(txtR1Trigger.Text));
-            }
-            if (txtR2Trigger.Text != string.Empty)
-            {
-                triplePzt.SetTriggerFrameRegister(2, Convert.ToUInt32(txtR2Trigger.Text));
-            }
-            if (txtR3Trigger.Text != string.Empty)
-            {
-                triplePzt.SetTriggerFrameRegister(3, Convert.ToUInt32(txtR3Trigger.Text));
-            }
-            if (txtR4Trigger.Text != string.Empty)
-            {
-                triplePzt.SetTriggerFrameRegister(4, Convert.ToUInt32(txtR4Trigger.Text));
-            }
+                if (txtR1Trigger.Text != string.Empty)
+                {
+                    triplePzt.SetTriggerFrameRegister(1, Convert.ToUInt32(txtR1Trigger.Text));
+                }
+                if (txtR2Trigger.Text != string.Empty)
+                {
+                    triplePzt.SetTriggerFrameRegister(2, Convert.ToUInt32(txtR2Trigger.Text));
+                }
+                if (txtR3Trigger.Text != string.Empty)
+                {
+                    triplePzt.SetTriggerFrameRegister(3, Convert.ToUInt32(txtR3Trigger.Text));
+                }
+                if (txtR4Trigger.Text != string.Empty)
+                {
+                    triplePzt.SetTriggerFrameRegister(4, Convert.ToUInt32(txtR4Trigger.Text));
+                }
 
-            if (txtR1GainA.Text != string.Empty)
-            {
-                // Gain index 1, 2 and 3 map to columns A, B and C, the same mapping
-                // SetControlValues uses when reading.
-                triplePzt.SetRampGain(1, 1, Convert.ToUInt32(txtR1GainA.Text), false);
-            }
-            if (txtR1GainB.Text != string.Empty)
-            {
-                triplePzt.SetRampGain(1, 2, Convert.ToUInt32(txtR1GainB.Text), false);
-            }
-            if (txtR1GainC.Text != string.Empty)
-            {
-                triplePzt.SetRampGain(1, 3, Convert.ToUInt32(txtR1GainC.Text), false);
-            }
+                if (txtR1GainA.Text != string.Empty)
+                {
+                    // Gain index 1, 2 and 3 map to columns A, B and C, the same mapping
+                    // SetControlValues uses when reading.
+                    triplePzt.SetRampGain(1, 1, Convert.ToUInt32(txtR1GainA.Text), false);
+                }
+                if (txtR1GainB.Text != string.Empty)
+                {
+                    triplePzt.SetRampGain(1, 2, Convert.ToUInt32(txtR1GainB.Text), false);
+                }
+                if (txtR1GainC.Text != string.Empty)
+                {
+                    triplePzt.SetRampGain(1, 3, Convert.ToUInt32(txtR1GainC.Text), false);
+                }
 
-            if (txtR2GainA.Text != string.Empty)
-            {
-                triplePzt.SetRampGain(2, 1, Convert.ToUInt32(txtR2GainA.Text), false);
-            }
-            if (txtR2GainB.Text != string.Empty)
-            {
-                triplePzt.SetRampGain(2, 2, Convert.ToUInt32(txtR2GainB.Text), false);
-            }
-            if (txtR2GainC.Text != string.Empty)
-            {
-                triplePzt.SetRampGain(2, 3, Convert.ToUInt32(txtR2GainC.Text), false);
-            }
+                if (txtR2GainA.Text != string.Empty)
+                {
+                    triplePzt.SetRampGain(2, 1, Convert.ToUInt32(txtR2GainA.Text), false);
+                }
+                if (txtR2GainB.Text != string.Empty)
+                {
+                    triplePzt.SetRampGain(2, 2, Convert.ToUInt32(txtR2GainB.Text), false);
+                }
+                if (txtR2GainC.Text != string.Empty)
+                {
+                    triplePzt.SetRampGain(2, 3, Convert.ToUInt32(txtR2GainC.Text), false);
+                }
 
-            if (txtR3GainA.Text != string.Empty)
-            {
-                triplePzt.SetRampGain(3, 1, Convert.ToUInt32(txtR3GainA.Text), false);
-            }
-            if (txtR3GainB.Text != string.Empty)
-            {
-                triplePzt.SetRampGain(3, 2, Convert.ToUInt32(txtR3GainB.Text), false);
-            }
-            if (txtR3GainC.Text != string.Empty)
-            {
-                triplePzt.SetRampGain(3, 3, Convert.ToUInt32(txtR3GainC.Text), false);
-            }
+                if (txtR3GainA.Text != string.Empty)
+                {
+                    triplePzt.SetRampGain(3, 1, Convert.ToUInt32(txtR3GainA.Text), false);
+                }
+                if (txtR3GainB.Text != string.Empty)
+                {
+                    triplePzt.SetRampGain(3, 2, Convert.ToUInt32(txtR3GainB.Text), false);
+                }
+                if (txtR3GainC.Text != string.Empty)
+                {
+                    triplePzt.SetRampGain(3, 3, Convert.ToUInt32(txtR3GainC.Text), false);
+                }
 
-            if (txtR4GainA.Text != string.Empty)
-            {
-                triplePzt.SetRampGain(4, 1, Convert.ToUInt32(txtR4GainA.Text), false);
+                if (txtR4GainA.Text != string.Empty)
+                {
+                    triplePzt.SetRampGain(4, 1, Convert.ToUInt32(txtR4GainA.Text), false);
+                }
+                if (txtR4GainB.Text != string.Empty)
+                {
+                    triplePzt.SetRampGain(4, 2, Convert.ToUInt32(txtR4GainB.Text), false);
+                }
+                if (txtR4GainC.Text != string.Empty)
+                {
+                    triplePzt.SetRampGain(4, 3, Convert.ToUInt32(txtR4GainC.Text), false);
+                }
             }
-            if (txtR4GainB.Text != string.Empty)
+            catch (FormatException fe)
             {
-                triplePzt.SetRampGain(4, 2, Convert.ToUInt32(txtR4GainB.Text), false);
-            }
-            if (txtR4GainC.Text != string.Empty)
-            {
-                triplePzt.SetRampGain(4, 3, Convert.ToUInt32(txtR4GainC.Text), false);
+                MessageBox.Show(fe.Message, "Ramp Options Error");
             }
         }
 

@@ -183,22 +183,10 @@ namespace BridgeTest.Device
 
         private void SetRampStatusControls()
         {
-            if (ramper.IsRampValid( 1 ))
-            {
-                chkR1Valid.Checked = true;
-            }
-            if (ramper.IsRampValid( 2 ))
-            {
-                chkR2Valid.Checked = true;
-            }
-            if (ramper.IsRampValid( 3 ))
-            {
-                chkR3Valid.Checked = true;
-            }
-            if (ramper.IsRampValid( 4 ))
-            {
-                chkR4Valid.Checked = true;
-            }
+            chkR1Valid.Checked = ramper.IsRampValid( 1 );
+            chkR2Valid.Checked = ramper.IsRampValid( 2 );
+            chkR3Valid.Checked = ramper.IsRampValid( 3 );
+            chkR4Valid.Checked = ramper.IsRampValid( 4 );
         }
         #endregion PowfocRamp Methods
 
@@ -411,6 +399,10 @@ namespace BridgeTest.Device
                 var hkTimer = new HighResolutionTimer();
                 hkTimer.Start();
                 var rampInfo = ReadRampFile(ofdDownloadRamp.FileName);
+                if (rampInfo == null)
+                {
+                    return;
+                }
                 string msg = string.Format("Read ramp from file in {0}ms", hkTimer.ElapsedMilliseconds);
                 Console.WriteLine(msg);
                 totalTimer.Start();
@@ -448,9 +440,9 @@ namespace BridgeTest.Device
         }
         /// <summary>
         /// Reads one unsigned 16-bit value per line. If a line cannot be read or converted, the
-        /// error is logged and the values read before it are still returned. An empty file gives an
-        /// empty array. A blank line, a line that is not a number, or a value outside 0..65535 ends
-        /// the read at that line.
+        /// error is shown and null is returned, so nothing is downloaded. An empty file gives an
+        /// empty array. A blank line, a line that is not a number, or a value outside 0..65535
+        /// refuses the whole file.
         /// </summary>
         static ushort[] ReadRampFile(string fileName)
         {
@@ -470,6 +462,8 @@ namespace BridgeTest.Device
             {
                 Console.WriteLine("The file could not be read:");
                 Console.WriteLine(ex.Message);
+                MessageBox.Show(ex.Message, "Ramp Download Error");
+                return null;
             }
             var arr = new ushort[rampInfo.Count];
             rampInfo.CopyTo(0, arr, 0, arr.Length);
@@ -477,7 +471,7 @@ namespace BridgeTest.Device
         }
         /// <summary>
         /// Writes one value per line, the same format ReadRampFile accepts, so an uploaded ramp can
-        /// be downloaded again. Write errors are only logged to the console.
+        /// be downloaded again. Write errors are logged to the console and shown in a message.
         /// </summary>
         static void SaveRampFile(string fileName, IEnumerable<ushort> rampInfo)
         {
@@ -495,6 +489,7 @@ namespace BridgeTest.Device
             {
                 Console.WriteLine("The file could not be written:");
                 Console.WriteLine(ex.Message);
+                MessageBox.Show(ex.Message, "Ramp Upload Error");
             }
         }
 
@@ -546,17 +541,24 @@ namespace BridgeTest.Device
 
         private void btnSetRampOptions_Click( object sender, EventArgs e )
         {
-            // Empty fields are skipped and leave that setting unchanged. Text that is not a number
-            // throws, and the settings before it have already been sent.
-            if (txtR1Rate.Text != string.Empty) ramper.SetRampRate( 1, Convert.ToSingle( txtR1Rate.Text ) );
-            if (txtR2Rate.Text != string.Empty) ramper.SetRampRate( 2, Convert.ToSingle( txtR2Rate.Text ) );
-            if (txtR3Rate.Text != string.Empty) ramper.SetRampRate( 3, Convert.ToSingle( txtR3Rate.Text ) );
-            if (txtR4Rate.Text != string.Empty) ramper.SetRampRate( 4, Convert.ToSingle( txtR4Rate.Text ) );
+            try
+            {
+                // Empty fields are skipped and leave that setting unchanged. Text that is not a number
+                // throws, the settings before it have already been sent, and a message shows the error.
+                if (txtR1Rate.Text != string.Empty) ramper.SetRampRate( 1, Convert.ToSingle( txtR1Rate.Text ) );
+                if (txtR2Rate.Text != string.Empty) ramper.SetRampRate( 2, Convert.ToSingle( txtR2Rate.Text ) );
+                if (txtR3Rate.Text != string.Empty) ramper.SetRampRate( 3, Convert.ToSingle( txtR3Rate.Text ) );
+                if (txtR4Rate.Text != string.Empty) ramper.SetRampRate( 4, Convert.ToSingle( txtR4Rate.Text ) );
 
-            if (txtR1Trigger.Text != string.Empty) ramper.SetTriggerFrame( 1, Convert.ToUInt32( txtR1Trigger.Text ) );
-            if (txtR2Trigger.Text != string.Empty) ramper.SetTriggerFrame( 2, Convert.ToUInt32( txtR2Trigger.Text ) );
-            if (txtR3Trigger.Text != string.Empty) ramper.SetTriggerFrame( 3, Convert.ToUInt32( txtR3Trigger.Text ) );
-            if (txtR4Trigger.Text != string.Empty) ramper.SetTriggerFrame( 4, Convert.ToUInt32( txtR4Trigger.Text ) );
+                if (txtR1Trigger.Text != string.Empty) ramper.SetTriggerFrame( 1, Convert.ToUInt32( txtR1Trigger.Text ) );
+                if (txtR2Trigger.Text != string.Empty) ramper.SetTriggerFrame( 2, Convert.ToUInt32( txtR2Trigger.Text ) );
+                if (txtR3Trigger.Text != string.Empty) ramper.SetTriggerFrame( 3, Convert.ToUInt32( txtR3Trigger.Text ) );
+                if (txtR4Trigger.Text != string.Empty) ramper.SetTriggerFrame( 4, Convert.ToUInt32( txtR4Trigger.Text ) );
+            }
+            catch (FormatException fe)
+            {
+                MessageBox.Show(fe.Message, "Ramp Options Error");
+            }
         }
 
         private void frmBridgeRamper_Load( object sender, EventArgs e )

@@ -5,6 +5,8 @@ using System.Reflection;
 using System.Windows.Forms;
 using BridgeTest.Controls;
 using BridgeTest.Device;
+using Ellalin.Metrology.Can.Device;
+using Ellalin.Metrology.Can.EllalinCan.Bridge;
 using Xunit;
 
 namespace BridgeTest.Tests
@@ -39,11 +41,11 @@ namespace BridgeTest.Tests
             return shown;
         }
 
-        /// <summary>Clear, then close, so the window's device lets go of the bridge.</summary>
-        private static void Close(Form window, string builderField)
+        /// <summary>How many devices of type T still take the bridge's PDOs: none once their window is closed.</summary>
+        private static int OnTheBridge<T>()
         {
-            UiPump.Field<Button>(UiPump.Field<NodeBuilder>(window, builderField), "btnCreate").PerformClick();
-            window.Close();
+            var handlers = (Delegate)typeof(EllalinCanBridge).GetField("PdoReceived", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(EllalinCanBridge.Instance);
+            return handlers == null ? 0 : handlers.GetInvocationList().Count(d => d.Target is T);
         }
 
         private static byte[] Device(byte node, ushort index)
@@ -72,7 +74,19 @@ namespace BridgeTest.Tests
             // The node reports a new actual velocity (TPDO1).
             TestSupport.Bridge1.SetDeviceValue(0x15, 0x2003, 0, BitConverter.GetBytes(12.5f));
             Assert.True(UiPump.Until(() => UiPump.Field<NumericUpDown>(window, "uneActualVelocity").Value == 12.5m));
-            Close(window, "nodeBuilder1");
+            // Velocities past the boxes' first range of 0 to 100 rps show as well.
+            TestSupport.Bridge1.SetDeviceValue(0x15, 0x2003, 0, BitConverter.GetBytes(-120.25f));
+            Assert.True(UiPump.Until(() => UiPump.Field<NumericUpDown>(window, "uneActualVelocity").Value == -120.25m));
+            NodeBuilder builder = UiPump.Field<NodeBuilder>(window, "nodeBuilder1");
+            UiPump.Field<Button>(builder, "btnCreate").PerformClick();
+            TestSupport.Bridge1.SetDeviceValue(0x15, 0x2002, 0, BitConverter.GetBytes(150f));
+            UiPump.Field<Button>(builder, "btnCreate").PerformClick();
+            Assert.Equal(150m, UiPump.Field<NumericUpDown>(window, "uneTargetVelocity").Value);
+            Assert.True(enable.Enabled);
+
+            // Closed with the node still created, the window lets go of the disk.
+            window.Close();
+            Assert.Equal(0, OnTheBridge<DiffuserDisk>());
             main.Close();
         }
 
@@ -80,6 +94,12 @@ namespace BridgeTest.Tests
         public void NDWheelMovesAndHomesAsTheNodeReports()
         {
             frmBridgeMain main = TestSupport.Connect();
+            // Before a node is created there is no wheel to home or move: Home and the slider are off.
+            UiPump.Field<ToolStripMenuItem>(main, "dMNDWheelToolStripMenuItem").PerformClick();
+            var empty = Application.OpenForms.OfType<frmDualMotorNDWheel>().Last();
+            UiPump.Field<Button>(empty, "btnHome").PerformClick();
+            Assert.False(UiPump.Field<NumericSlider>(empty, "nslLightLevel").Enabled);
+            empty.Close();
             var window = Open<frmDualMotorNDWheel>(main, "dMNDWheelToolStripMenuItem", "nodeBuilder", "16", "NDWheel.dcf");
             var slider = UiPump.Field<NumericSlider>(window, "nslLightLevel");
             CheckBox homed = UiPump.Field<CheckBox>(window, "chkIsHomed");
@@ -91,7 +111,7 @@ namespace BridgeTest.Tests
             Assert.True(UiPump.Field<CheckBox>(window, "chkEnabled").Checked);
             Assert.Equal(50.0, Convert.ToDouble(slider.Value));
 
-            // Create sends the target it read back to the wheel; that move ends when the node reports it.
+            // Create shows the target it read back without sending it to the wheel again.
             CheckBox movingBox = UiPump.Field<CheckBox>(window, "chkMoving");
             Assert.True(UiPump.Until(() => !movingBox.Checked));
             List<bool> moving = Record(movingBox);
@@ -113,9 +133,14 @@ namespace BridgeTest.Tests
             Assert.Equal(new byte[] { 2 }, Device(0x16, 0x2004));
             Assert.True(homed.Checked);
 
-            // After Clear the node builder stays usable, and creates the node again.
+            // A move ends as the node is cleared: its update, still queued, runs without a wheel and leaves
+            // the slider sending its changes. After Clear the node builder stays usable, and creates the node again.
+            slider.Value = 20;
+            System.Threading.Thread.Sleep(300);
             NodeBuilder builder = UiPump.Field<NodeBuilder>(window, "nodeBuilder");
             UiPump.Field<Button>(builder, "btnCreate").PerformClick();
+            UiPump.Until(() => false, 300);
+            Assert.True(UiPump.Field<bool>(window, "syncLLWithHardware"));
             Assert.True(builder.Enabled);
             UiPump.Field<Button>(builder, "btnCreate").PerformClick();
             Assert.NotNull(UiPump.Field<object>(window, "ndWheel"));
@@ -127,7 +152,10 @@ namespace BridgeTest.Tests
             home.PerformClick();
             Assert.Equal(new byte[] { 3 }, Device(0x16, 0x2004));
             Assert.True(UiPump.Until(() => homing.Count == 2));
-            Close(window, "nodeBuilder");
+
+            // Closed with the node still created, the window lets go of the wheel.
+            window.Close();
+            Assert.Equal(0, OnTheBridge<NDWheel>());
             main.Close();
         }
     }

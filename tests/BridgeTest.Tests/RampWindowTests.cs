@@ -117,13 +117,20 @@ namespace BridgeTest.Tests
             Assert.True(Checked(window, "chkR3Valid"));
             Assert.False(Checked(window, "chkR1Valid"));
             Assert.Equal(new byte[] { 100, 0, 200, 0, 255, 255, 0, 0 }, Device(node, 0x2007, 3));
+            // A file with a line that is no number is refused with a message; the ramp stays as it was.
+            Assert.Single(UiPump.MessageBoxes(() => InFileDialog(window, "ofdDownloadRamp", TempFile("1\nx\n2\n"), "btnDownloadRamp")));
+            Assert.Equal("4", Text(window, "txtR3Size"));
+            Assert.Equal(new byte[] { 100, 0, 200, 0, 255, 255, 0, 0 }, Device(node, 0x2007, 3));
             string back = TempFile(null);
             InFileDialog(window, "sfdUploadRamp", back, "btnUploadRamp");
             Assert.Equal(File.ReadAllLines(file), File.ReadAllLines(back));
 
             TestSupport.Bridge1.SetDeviceValue(node, 0x2003, 4, BitConverter.GetBytes(400f));
+            // The node now finds ramp 3 invalid.
+            TestSupport.Bridge1.SetDeviceValue(node, 0x2004, 3, new byte[] { 0 });
             Click(window, "btnGetRampOptions");
             Assert.Equal("400", Text(window, "txtR4Rate"));
+            Assert.False(Checked(window, "chkR3Valid"));
             Type(window, "txtR2Rate", "250");
             Type(window, "txtR2Trigger", "7");
             if (gains)
@@ -133,6 +140,9 @@ namespace BridgeTest.Tests
             Click(window, "btnSetRampOptions");
             Assert.Equal(250f, BitConverter.ToSingle(Device(node, 0x2003, 2), 0));
             Assert.Equal(7u, BitConverter.ToUInt32(Device(node, 0x2008, 2), 0));
+            // Text that is no number is refused with a message.
+            Type(window, "txtR3Rate", "fast");
+            Assert.Single(UiPump.MessageBoxes(() => Click(window, "btnSetRampOptions")));
 
             Click(window, "btnPlay");
             Assert.True(UiPump.Until(() => Checked(window, "rdoRampStateStart")), "start");
