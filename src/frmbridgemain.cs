@@ -1178,15 +1178,17 @@ namespace BridgeTest
 				{
 					try
 					{
-						sdoData = NumberUtilities.ParseInt(this.txtSDOWrite.Text);
+						sdoData = int.Parse(this.txtSDOWrite.Text, System.Globalization.NumberStyles.AllowHexSpecifier);
 					}
 					catch (System.FormatException ex)
 					{
 						MessageBox.Show(ex.Message);
+						sdoWriteDataRejected = true;
 					}
 					catch (System.OverflowException ex)
 					{
 						MessageBox.Show(ex.Message);
+						sdoWriteDataRejected = true;
 					}
 				}
 				else
@@ -1228,15 +1230,17 @@ namespace BridgeTest
 				{
 					try
 					{
-						sdoData = NumberUtilities.ParseUInt(this.txtSDOWrite.Text);
+						sdoData = uint.Parse(this.txtSDOWrite.Text, System.Globalization.NumberStyles.AllowHexSpecifier);
 					}
 					catch (System.FormatException ex)
 					{
 						MessageBox.Show(ex.Message);
+						sdoWriteDataRejected = true;
 					}
 					catch (System.OverflowException ex)
 					{
 						MessageBox.Show(ex.Message);
+						sdoWriteDataRejected = true;
 					}
 				}
 				else
@@ -1333,16 +1337,18 @@ namespace BridgeTest
 				{
 					try
 					{
-						sdoData = NumberUtilities.ParseUInt64(this.txtSDOWrite.Text);
+						sdoData = ulong.Parse(this.txtSDOWrite.Text, System.Globalization.NumberStyles.AllowHexSpecifier);
 					}
 					catch (System.FormatException ex)
 					{
 						MessageBox.Show(ex.Message);
+						sdoWriteDataRejected = true;
 						txtSDOWrite.Text = "";
 					}
 					catch (System.OverflowException ex)
 					{
 						MessageBox.Show(ex.Message);
+						sdoWriteDataRejected = true;
 						txtSDOWrite.Text = "";
 					}
 				}

@@ -204,6 +204,10 @@ namespace BridgeTest.Tests
             Assert.Equal(BitConverter.GetBytes(0.125), node(0x200B));
             Assert.Equal(new byte[] { (byte)'B', (byte)'y', (byte)'e' }, node(0x200C));
             Assert.Equal(new byte[] { 0x0A, 0xFF }, node(0x200D));
+            // A value that is no hex number is refused, and nothing is written.
+            Entry(main, "2000", "0", "rdoSdoUint16");
+            Assert.NotEmpty(UiPump.MessageBoxes(() => { hex.Text = "12G"; Click(main, "btnSDOWrite"); }));
+            Assert.Equal(new byte[] { 0xEF, 0xBE }, node(0x2000));
 
             Click(main, "btnDecimal");
             write("2004", "rdoSdoByte", "17");
