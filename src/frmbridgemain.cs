@@ -1165,9 +1165,9 @@ namespace BridgeTest
 		}
 		
 		/// <summary>
-		/// Reads the write value from whichever box is the input: hex through NumberUtilities, or
-		/// decimal through int.Parse. It returns 0 when that box is empty or rejected, after a
-		/// message box or status line.
+		/// Reads the write value from whichever box is the input, as hex or decimal digits through
+		/// int.Parse. It returns 0 when that box is empty or rejected, after a message box or status
+		/// line; a rejected value also marks the write as rejected.
 		/// </summary>
 		public int GetSdoWriteDataAsInt()
 		{
