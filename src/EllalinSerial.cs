@@ -78,7 +78,7 @@ namespace BridgeTest
 		public static string ParseEllalinSerialNumber(UInt32 encode)
 		{
 			// mod by 5,300,000 gives remainder of last year, week, etc.
-			UInt32 uerrthing = encode - 5300000 * (encode / 5300000);
+			UInt32 suffix = encode - 5300000 * (encode / 5300000);
 			// integer divide encode by 5300000, then divide by 26 for first letter, uletter:
 			UInt32 uletter = (encode / 5300000) / 26;
 			// offset by 65 for capital A
@@ -87,23 +87,23 @@ namespace BridgeTest
 			char nextletter = (char)( ( encode / 5300000 ) - ( uletter * 26 ) + 65 );
 
 			// modulus 1000 gives least significant part, which is the offset
-			UInt32 uoffet = uerrthing % 1000;
+			UInt32 uoffset = suffix % 1000;
 			// subtract off the offset part of the index
-			uerrthing = uerrthing - uoffet;
-			// divide by 1000 to drop offet
-			uerrthing = uerrthing / 1000;
+			suffix = suffix - uoffset;
+			// divide by 1000 to drop offset
+			suffix = suffix / 1000;
 			// now modulo 100 will give the year
-			UInt32 uyear = uerrthing % 100;
+			UInt32 uyear = suffix % 100;
 			// subtract off the year part of the index
-			uerrthing = uerrthing - uyear;
+			suffix = suffix - uyear;
 			// divide by 100 to drop year
-			uerrthing = uerrthing / 100;
+			suffix = suffix / 100;
 
 			// now for week, we just divide to drop year and offset
-			UInt32 uweek = uerrthing;
+			UInt32 uweek = suffix;
 			// The padding puts back leading zeros, so year 5 comes out as "05" and sequence 42 as
 			// "042".
-			string serial = String.Format( "{0}{1}{2:d2}{3:d2}{4:d3}", cletter, nextletter, uyear, uweek, uoffet );
+			string serial = String.Format( "{0}{1}{2:d2}{3:d2}{4:d3}", cletter, nextletter, uyear, uweek, uoffset );
 	     	return serial;
 		}
 	}
