@@ -1085,8 +1085,8 @@ namespace BridgeTest
 				return;
 			}
 			double timeElapsed = bridgeTimer.ElapsedMilliseconds;
-			string mes2 = string.Format("Sdo write, Time: {0:f2}ms\r\n", timeElapsed);
-			this.txtStatus.AppendText(mes2);
+			string s = string.Format("Sdo write, Time: {0:f2}ms\r\n", timeElapsed);
+			this.txtStatus.AppendText(s);
 		}
 
 		private void btnSetPdoBufSize_Click(object sender, System.EventArgs e)
@@ -1782,8 +1782,8 @@ namespace BridgeTest
 			// The PDO size box is read as decimal here, while the data byte boxes are read through
 			// NumberUtilities.
 			byte pdoSize = byte.Parse(txtPdoSize.Text);
-			Pdo Pdo = new Pdo(cobId, pdoSize);
-			ellalinCanBridge.RequestPdo(Pdo);
+			Pdo pdo = new Pdo(cobId, pdoSize);
+			ellalinCanBridge.RequestPdo(pdo);
 			double timeElapsed = bridgeTimer.ElapsedMilliseconds;
 			string s = string.Format("pdo requested in {0}ms\r\n", timeElapsed);
 			this.txtStatus.AppendText(s);
@@ -2007,9 +2007,9 @@ namespace BridgeTest
 		/// </summary>
 		private void SetSdoUnits(bool decimalUnits)
 		{
-			bool valueState = !decimalUnits;
-			this.txtSDOWrite.ReadOnly = !valueState;
-			this.txtSDOWriteDecimal.ReadOnly = valueState;
+			bool hexUnits = !decimalUnits;
+			this.txtSDOWrite.ReadOnly = !hexUnits;
+			this.txtSDOWriteDecimal.ReadOnly = hexUnits;
 		}
 
 		/// <summary>
