@@ -485,9 +485,8 @@ namespace BridgeTest
 			li.SubItems.Add(e.Emergency.NodeId.ToString("X"));
 			li.SubItems.Add(e.Emergency.ErrorType.ToString());
 			li.SubItems.Add(e.Emergency.BridgeError.ToString());
-			// The error register is shown as one hex byte. Convert.ToByte throws if the value does
-			// not fit in 0 to 255.
-			li.SubItems.Add(Convert.ToByte(e.Emergency.EmcyMsg.ErrorRegister).ToString("X"));
+			// The error register is shown as one hex byte.
+			li.SubItems.Add(e.Emergency.EmcyMsg.ErrorRegister.ToString("X"));
 			li.SubItems.Add(e.Emergency.EmcyMsg.ErrorCode.ToString("X"));
 			// Indexes 0 to 4 are read, so ManufacturerErrorField must hold at least five bytes.
 			// For example, bytes 01 02 03 04 05 display as "01-02-03-04-05".
@@ -981,7 +980,7 @@ namespace BridgeTest
 				}
 				case DictionaryEntryDataType.Integer32:
 				{
-					int value = (int)this.GetSdoWriteDataAsInt();
+					int value = this.GetSdoWriteDataAsInt();
 					data = BitConverter.GetBytes(value);
 					break;
 				}
