@@ -42,9 +42,7 @@ namespace BridgeTest
                 settings.Save();
             }
 
-            var settingsFile = settingsManager[configFilePath];
-
-            return settingsFile;
+            return settingsManager[configFilePath];
         }
 
     }

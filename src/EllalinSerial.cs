@@ -103,8 +103,7 @@ namespace BridgeTest
 			UInt32 uweek = suffix;
 			// The padding puts back leading zeros, so year 5 comes out as "05" and sequence 42 as
 			// "042".
-			string serial = String.Format( "{0}{1}{2:d2}{3:d2}{4:d3}", cletter, nextletter, uyear, uweek, uoffset );
-	     	return serial;
+			return String.Format( "{0}{1}{2:d2}{3:d2}{4:d3}", cletter, nextletter, uyear, uweek, uoffset );
 		}
 	}
 }
