@@ -655,7 +655,7 @@ namespace BridgeTest
 					foundCount++;
 					// 0x1008 sub 0 is the CANopen manufacturer device name entry. Up to 1024 bytes
 					// are allowed for the reply.
-					Sdo sdo = new Sdo((byte)i, 0x1008, 0, 1024);
+					Sdo sdo = new Sdo((byte)i, 0x1008, 0, VarObject.MaximumStringSize);
 					try
 					{
 						ellalinCanBridge.SdoRead(sdo);
