@@ -202,11 +202,11 @@ namespace BridgeTest
 
       // Digits 3-4 are weighted by 1000 and digits 5-6 by 100000, so the weights do not follow
       // their position in the string.
-      uint a = uint.Parse(serial.Substring(2, 2));
-      uint z = uint.Parse(serial.Substring(4, 2));
-      uint zzz = uint.Parse(serial.Substring(6, 3)); 
+      uint year = uint.Parse(serial.Substring(2, 2));
+      uint week = uint.Parse(serial.Substring(4, 2));
+      uint offset = uint.Parse(serial.Substring(6, 3)); 
 
-      serialNum += a*1000 + z*100000 + zzz;
+      serialNum += year*1000 + week*100000 + offset;
 
       return serialNum;
     }
