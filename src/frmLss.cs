@@ -217,14 +217,14 @@ namespace BridgeTest
     /// </summary>
     private static uint ParseUInt32(string value)
     {
-      uint int32 = 0;
+      uint result = 0;
       try
       {
         string v = value.Trim().ToUpper();
         if (v.StartsWith("0X"))
-          int32 = Convert.ToUInt32(v, 16);
+          result = Convert.ToUInt32(v, 16);
         else 
-           int32 = Convert.ToUInt32(value);
+           result = Convert.ToUInt32(value);
       }
       catch (FormatException )
       {
@@ -235,7 +235,7 @@ namespace BridgeTest
       catch  (ArgumentNullException)
       {
       }
-      return int32;
+      return result;
     }
 
 		/// <summary>
