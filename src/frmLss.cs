@@ -56,7 +56,7 @@ namespace BridgeTest
 
       // Major revision goes in the upper 16 bits and minor in the lower 16. Example: major 2,
       // minor 5 gives 0x00020005 = 131077.
-      uint revision = (uint)(minorRevision + (majorRevision << 16));
+      uint revision = minorRevision + (majorRevision << 16);
       uint serialNumber = 0;
 
       try
