@@ -88,9 +88,9 @@ namespace BridgeTest
                 StatusMessage(this, new StatusMessageEventArgs("CAN_GetBridgeConfiguration: nodeId - " +
                     nodeId + " baud rate - " + baudRate + "\r\n"));
             }
-            catch (EllalinCanOpenException zex)
+            catch (EllalinCanOpenException ex)
             {
-                MessageBox.Show(zex.Message, "Ellalin CAN Open Error");
+                MessageBox.Show(ex.Message, "Ellalin CAN Open Error");
                 return;
             }
         }
@@ -127,9 +127,9 @@ namespace BridgeTest
             {
                 ellalinCanBridge.SetBridgeConfiguration(nodeId, baudRate);
             }
-            catch (EllalinCanOpenException zex)
+            catch (EllalinCanOpenException ex)
             {
-                MessageBox.Show(zex.Message, "Ellalin CAN Open Error");
+                MessageBox.Show(ex.Message, "Ellalin CAN Open Error");
             }
 
             // Raised after the attempt, including when SetBridgeConfiguration threw.
@@ -152,9 +152,9 @@ namespace BridgeTest
             {
                 ellalinCanBridge.SetTcpTimeout(timeout);
             }
-            catch (EllalinCanOpenException zex)
+            catch (EllalinCanOpenException ex)
             {
-                MessageBox.Show(zex.Message, "Ellalin CAN Open Error");
+                MessageBox.Show(ex.Message, "Ellalin CAN Open Error");
             }
         }
 
@@ -223,10 +223,10 @@ namespace BridgeTest
             {
                 ellalinCanBridge.SetIPAddress(bridge);
             }
-            catch (EllalinCanOpenException zex)
+            catch (EllalinCanOpenException ex)
             {
                 bridge.IPAddress = oldIp;
-                MessageBox.Show(zex.Message, "Ellalin CAN Open Error");
+                MessageBox.Show(ex.Message, "Ellalin CAN Open Error");
             }
 
             if (StatusMessage != null)
@@ -257,9 +257,9 @@ namespace BridgeTest
 
                 StatusMessage(this, new StatusMessageEventArgs("GetFirmwareVersion: " + txtBridgeVersion.Text + "\r\n"));
             }
-            catch (EllalinCanOpenException zex)
+            catch (EllalinCanOpenException ex)
             {
-                MessageBox.Show(zex.Message, "Ellalin CAN Open Error");
+                MessageBox.Show(ex.Message, "Ellalin CAN Open Error");
                 return;
             }
         }
@@ -281,9 +281,9 @@ namespace BridgeTest
                 txtLastError.Text = lastError.ToString();
                 StatusMessage(this, new StatusMessageEventArgs("ellalinCanBridge.GetLastBridgeError: " + lastError.ToString() + "\r\n"));
             }
-            catch (EllalinCanOpenException zex)
+            catch (EllalinCanOpenException ex)
             {
-                MessageBox.Show(zex.Message, "Ellalin CAN Open Error");
+                MessageBox.Show(ex.Message, "Ellalin CAN Open Error");
                 return;
             }
         }

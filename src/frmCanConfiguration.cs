@@ -767,9 +767,9 @@ namespace BridgeTest
 			{
 				nodes = EllalinCanBridge.Instance.EnumerateNodes();
 			}
-			catch (EllalinCanOpenException zcoe)
+			catch (EllalinCanOpenException ex)
 			{
-				txtStatus.AppendText("Error, unable to perform difference scan.  Enumerate nodes - " + zcoe.Message + Environment.NewLine);
+				txtStatus.AppendText("Error, unable to perform difference scan.  Enumerate nodes - " + ex.Message + Environment.NewLine);
 				return;
 			}
 			foreach (DeviceConfiguration cfg in configurations)
@@ -1063,9 +1063,9 @@ namespace BridgeTest
 			{
 				nodes = EllalinCanBridge.Instance.EnumerateNodes();
 			}
-			catch (EllalinCanOpenException zcoe)
+			catch (EllalinCanOpenException ex)
 			{
-				txtStatus.AppendText("Error, unable to configure.  Enumerate nodes - " + zcoe.Message + Environment.NewLine);
+				txtStatus.AppendText("Error, unable to configure.  Enumerate nodes - " + ex.Message + Environment.NewLine);
 				return;
 			}
 
