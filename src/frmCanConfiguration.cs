@@ -1030,7 +1030,7 @@ namespace BridgeTest
 
 			ConfigurationManager configManager = new ConfigurationManager();
 			configManager.ConfigurationError += configurationManager_ConfigurationError;
-			configManager.ConfiguringEntry += scanner_ConfiguringEntry;
+			configManager.ConfiguringEntry += configurationManager_ConfiguringEntry;
 			configManager.StatusMessage += configurationManager_StatusMessage;
 
 			txtStatus.Clear();
@@ -1104,7 +1104,7 @@ namespace BridgeTest
 			txtStatus.AppendText(status);
 
 			configManager.ConfigurationError -= configurationManager_ConfigurationError;
-			configManager.ConfiguringEntry -= scanner_ConfiguringEntry;
+			configManager.ConfiguringEntry -= configurationManager_ConfiguringEntry;
 			configManager.StatusMessage -= configurationManager_StatusMessage;
 		}
 
@@ -1137,7 +1137,7 @@ namespace BridgeTest
 			txtStatus.AppendText(e.Message + Environment.NewLine);
 		}
 
-		private void scanner_ConfiguringEntry(object sender, ConfigureEntryEventArgs e)
+		private void configurationManager_ConfiguringEntry(object sender, ConfigureEntryEventArgs e)
 		{
 			// The same filter limits which entries are written during configuration.
 			e.Cancel = !this.CheckFilter(e.ConfigurationObject.Index);
