@@ -1329,10 +1329,10 @@ namespace BridgeTest
 			treeView1.ExpandAll();
 			// Selecting the root clears the property grid and makes the whole loaded set the
 			// target of the buttons. OpenDcf then moves the selection to the first device.
-			TreeNode firstDevice = treeView1.Nodes[0];
-			if (firstDevice != null)
+			TreeNode rootNode = treeView1.Nodes[0];
+			if (rootNode != null)
 			{
-				treeView1.SelectedNode = firstDevice;
+				treeView1.SelectedNode = rootNode;
 			}
 		}
 
