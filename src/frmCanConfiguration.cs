@@ -1347,8 +1347,7 @@ namespace BridgeTest
 				return null;
 			}
 
-			IDS301Device device = new EllalinCanDS301Device(devCfg.DevCommissioning.NodeId, devCfg, EllalinCanBridge.Instance);
-			return device;
+			return new EllalinCanDS301Device(devCfg.DevCommissioning.NodeId, devCfg, EllalinCanBridge.Instance);
 		}
 
 		private List<DeviceConfiguration> GetSelectedNodes()
@@ -1403,9 +1402,8 @@ namespace BridgeTest
 
 		private void treeView1_AfterSelect(object sender, TreeViewEventArgs e)
 		{
-			DeviceConfiguration cfg = GetSelectedDeviceConfiguration();
 			// A null selection clears the property grid.
-			propertyGrid1.SelectedObject = cfg;
+			propertyGrid1.SelectedObject = GetSelectedDeviceConfiguration();
 		}
 
 		/// <summary>
