@@ -767,9 +767,9 @@ namespace BridgeTest
 			{
 				nodes = EllalinCanBridge.Instance.EnumerateNodes();
 			}
-			catch (EllalinCanOpenException zcoe)
+			catch (EllalinCanOpenException ex)
 			{
-				txtStatus.AppendText("Error, unable to perform difference scan.  Enumerate nodes - " + zcoe.Message + Environment.NewLine);
+				txtStatus.AppendText("Error, unable to perform difference scan.  Enumerate nodes - " + ex.Message + Environment.NewLine);
 				return;
 			}
 			foreach (DeviceConfiguration cfg in configurations)
@@ -1030,7 +1030,7 @@ namespace BridgeTest
 
 			ConfigurationManager configManager = new ConfigurationManager();
 			configManager.ConfigurationError += configurationManager_ConfigurationError;
-			configManager.ConfiguringEntry += scanner_ConfiguringEntry;
+			configManager.ConfiguringEntry += configurationManager_ConfiguringEntry;
 			configManager.StatusMessage += configurationManager_StatusMessage;
 
 			txtStatus.Clear();
@@ -1063,9 +1063,9 @@ namespace BridgeTest
 			{
 				nodes = EllalinCanBridge.Instance.EnumerateNodes();
 			}
-			catch (EllalinCanOpenException zcoe)
+			catch (EllalinCanOpenException ex)
 			{
-				txtStatus.AppendText("Error, unable to configure.  Enumerate nodes - " + zcoe.Message + Environment.NewLine);
+				txtStatus.AppendText("Error, unable to configure.  Enumerate nodes - " + ex.Message + Environment.NewLine);
 				return;
 			}
 
@@ -1104,7 +1104,7 @@ namespace BridgeTest
 			txtStatus.AppendText(status);
 
 			configManager.ConfigurationError -= configurationManager_ConfigurationError;
-			configManager.ConfiguringEntry -= scanner_ConfiguringEntry;
+			configManager.ConfiguringEntry -= configurationManager_ConfiguringEntry;
 			configManager.StatusMessage -= configurationManager_StatusMessage;
 		}
 
@@ -1137,7 +1137,7 @@ namespace BridgeTest
 			txtStatus.AppendText(e.Message + Environment.NewLine);
 		}
 
-		private void scanner_ConfiguringEntry(object sender, ConfigureEntryEventArgs e)
+		private void configurationManager_ConfiguringEntry(object sender, ConfigureEntryEventArgs e)
 		{
 			// The same filter limits which entries are written during configuration.
 			e.Cancel = !this.CheckFilter(e.ConfigurationObject.Index);
@@ -1329,10 +1329,10 @@ namespace BridgeTest
 			treeView1.ExpandAll();
 			// Selecting the root clears the property grid and makes the whole loaded set the
 			// target of the buttons. OpenDcf then moves the selection to the first device.
-			TreeNode firstDevice = treeView1.Nodes[0];
-			if (firstDevice != null)
+			TreeNode rootNode = treeView1.Nodes[0];
+			if (rootNode != null)
 			{
-				treeView1.SelectedNode = firstDevice;
+				treeView1.SelectedNode = rootNode;
 			}
 		}
 
@@ -1347,8 +1347,7 @@ namespace BridgeTest
 				return null;
 			}
 
-			IDS301Device device = new EllalinCanDS301Device(devCfg.DevCommissioning.NodeId, devCfg, EllalinCanBridge.Instance);
-			return device;
+			return new EllalinCanDS301Device(devCfg.DevCommissioning.NodeId, devCfg, EllalinCanBridge.Instance);
 		}
 
 		private List<DeviceConfiguration> GetSelectedNodes()
@@ -1403,9 +1402,8 @@ namespace BridgeTest
 
 		private void treeView1_AfterSelect(object sender, TreeViewEventArgs e)
 		{
-			DeviceConfiguration cfg = GetSelectedDeviceConfiguration();
 			// A null selection clears the property grid.
-			propertyGrid1.SelectedObject = cfg;
+			propertyGrid1.SelectedObject = GetSelectedDeviceConfiguration();
 		}
 
 		/// <summary>

@@ -56,7 +56,7 @@ namespace BridgeTest
 
       // Major revision goes in the upper 16 bits and minor in the lower 16. Example: major 2,
       // minor 5 gives 0x00020005 = 131077.
-      uint revision = (uint)(minorRevision + (majorRevision << 16));
+      uint revision = minorRevision + (majorRevision << 16);
       uint serialNumber = 0;
 
       try
@@ -202,11 +202,11 @@ namespace BridgeTest
 
       // Digits 3-4 are weighted by 1000 and digits 5-6 by 100000, so the weights do not follow
       // their position in the string.
-      uint a = uint.Parse(serial.Substring(2, 2));
-      uint z = uint.Parse(serial.Substring(4, 2));
-      uint zzz = uint.Parse(serial.Substring(6, 3)); 
+      uint year = uint.Parse(serial.Substring(2, 2));
+      uint week = uint.Parse(serial.Substring(4, 2));
+      uint offset = uint.Parse(serial.Substring(6, 3)); 
 
-      serialNum += a*1000 + z*100000 + zzz;
+      serialNum += year*1000 + week*100000 + offset;
 
       return serialNum;
     }
@@ -217,14 +217,14 @@ namespace BridgeTest
     /// </summary>
     private static uint ParseUInt32(string value)
     {
-      uint int32 = 0;
+      uint result = 0;
       try
       {
         string v = value.Trim().ToUpper();
         if (v.StartsWith("0X"))
-          int32 = Convert.ToUInt32(v, 16);
+          result = Convert.ToUInt32(v, 16);
         else 
-           int32 = Convert.ToUInt32(value);
+           result = Convert.ToUInt32(value);
       }
       catch (FormatException )
       {
@@ -235,7 +235,7 @@ namespace BridgeTest
       catch  (ArgumentNullException)
       {
       }
-      return int32;
+      return result;
     }
 
 		/// <summary>
