@@ -89,7 +89,7 @@ namespace BridgeTest.Controls
 			}
 		}
 
-		private void NodeCreator_Load( object sender, System.EventArgs e )
+		private void NodeBuilder_Load( object sender, System.EventArgs e )
 		{
 			SettingsManager mgr = SettingsManager.Instance;
 
@@ -324,7 +324,7 @@ namespace BridgeTest.Controls
 			this.Controls.Add(this.grpNode);
 			this.Name = "NodeBuilder";
 			this.Size = new System.Drawing.Size(681, 80);
-			this.Load += new System.EventHandler(this.NodeCreator_Load);
+			this.Load += new System.EventHandler(this.NodeBuilder_Load);
 			this.grpNode.ResumeLayout(false);
 			this.grpNode.PerformLayout();
 			this.ResumeLayout(false);

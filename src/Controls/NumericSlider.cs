@@ -132,7 +132,7 @@ namespace BridgeTest.Controls
 			}
 		}
 
-		private void UserControl1_Layout( object sender, System.Windows.Forms.LayoutEventArgs e )
+		private void NumericSlider_Layout( object sender, System.Windows.Forms.LayoutEventArgs e )
 		{
 			UpdateLayout();
 		}
@@ -180,7 +180,7 @@ namespace BridgeTest.Controls
 			this.ResumeLayout();
 		}
 
-		private void trackBar1_Scroll( object sender, System.EventArgs e )
+		private void trackBar_Scroll( object sender, System.EventArgs e )
 		{
 			// Scroll fires only on user movement. Routing the value through the box makes one path
 			// raise ValueChanged for both inputs. A rounded end of the track bar may lie past the
@@ -188,7 +188,7 @@ namespace BridgeTest.Controls
 			numericEditor.Value = Math.Min( Math.Max( (System.Decimal)( trackBar.Value ), numericEditor.Minimum ), numericEditor.Maximum );
 		}
 
-		private void ultraNumericEditor1_ValueChanged( object sender, System.EventArgs e )
+		private void numericEditor_ValueChanged( object sender, System.EventArgs e )
 		{
 			// Convert.ToInt32 rounds half to even, so 3.5 becomes 4 and 2.5 becomes 2.
 			trackBar.Value = Convert.ToInt32( numericEditor.Value );
@@ -245,7 +245,7 @@ namespace BridgeTest.Controls
 			this.numericEditor.Size = new System.Drawing.Size(256, 20);
 			this.numericEditor.TabIndex = 1;
 			this.numericEditor.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
-			this.numericEditor.ValueChanged += new System.EventHandler(this.ultraNumericEditor1_ValueChanged);
+			this.numericEditor.ValueChanged += new System.EventHandler(this.numericEditor_ValueChanged);
 			// 
 			// trackBar
 			// 
@@ -257,7 +257,7 @@ namespace BridgeTest.Controls
 			this.trackBar.TabIndex = 2;
 			this.trackBar.TickFrequency = 10;
 			this.trackBar.TickStyle = System.Windows.Forms.TickStyle.Both;
-			this.trackBar.Scroll += new System.EventHandler(this.trackBar1_Scroll);
+			this.trackBar.Scroll += new System.EventHandler(this.trackBar_Scroll);
 			// 
 			// panel1
 			// 
@@ -293,7 +293,7 @@ namespace BridgeTest.Controls
 			this.Controls.Add(this.panel2);
 			this.Name = "NumericSlider";
 			this.Size = new System.Drawing.Size(256, 264);
-			this.Layout += new System.Windows.Forms.LayoutEventHandler(this.UserControl1_Layout);
+			this.Layout += new System.Windows.Forms.LayoutEventHandler(this.NumericSlider_Layout);
 			((System.ComponentModel.ISupportInitialize)(this.numericEditor)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(this.trackBar)).EndInit();
 			this.panel1.ResumeLayout(false);
