@@ -156,7 +156,7 @@ namespace BridgeTest.Controls
 				// becomes value 1 and ResetComm at index 4 becomes 5; reordering the combo items
 				// changes which command is sent.
 				NmtCommand command = ( NmtCommand ) ( this.cmbNmtCommand.SelectedIndex + 1 );
-				this.bridge.SetNodeState( ( int ) this.ds301Device.NodeId, command );
+				this.bridge.SetNodeState( this.ds301Device.NodeId, command );
 			}
 		}
 

@@ -185,7 +185,7 @@ namespace BridgeTest.Controls
 			// Scroll fires only on user movement. Routing the value through the box makes one path
 			// raise ValueChanged for both inputs. A rounded end of the track bar may lie past the
 			// box's exact range, e.g. 11 for a maximum of 10.75, so the box's end is taken there.
-			numericEditor.Value = Math.Min( Math.Max( (System.Decimal)( trackBar.Value ), numericEditor.Minimum ), numericEditor.Maximum );
+			numericEditor.Value = Math.Min( Math.Max( trackBar.Value, numericEditor.Minimum ), numericEditor.Maximum );
 		}
 
 		private void numericEditor_ValueChanged( object sender, System.EventArgs e )

@@ -130,7 +130,7 @@ namespace BridgeTest.Controls
 				// The combo index is shifted by one into NmtCommand, so Start at index 0 is sent
 				// as 1 and ResetComm at index 4 as 5. The item order must follow the enum.
 				NmtCommand cmd = (NmtCommand)(cmbNmtCommand.SelectedIndex+1);
-				bridge.SetNodeState( (int)ds301Device.NodeId, cmd );
+				bridge.SetNodeState( ds301Device.NodeId, cmd );
 			}
 		}
 
