@@ -91,8 +91,6 @@ namespace BridgeTest.Controls
 
 		private void NodeBuilder_Load( object sender, System.EventArgs e )
 		{
-			SettingsManager mgr = SettingsManager.Instance;
-
 			ConfigurationSettings settings = ConfigFile.AppSettings;
 			if( null != settings )
 			{
