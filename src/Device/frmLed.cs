@@ -895,7 +895,7 @@ namespace BridgeTest.Device
       this.ellalinCanBridge = bridge;
       averageCurrentChangedHandler = new EventHandler<Ellalin.Metrology.Can.DS401.AnalogInput16ChangedEventArgs>(OnAverageCurrentChanged);
       peakCurrentChangedHandler = new EventHandler<Ellalin.Metrology.Can.DS401.AnalogInput16ChangedEventArgs>(OnPeakCurrentChanged);
-      forwardVoltageChangedHandler = new EventHandler<Ellalin.Metrology.Can.DS401.AnalogInput16ChangedEventArgs>(OnForwaredVoltageChanged);
+      forwardVoltageChangedHandler = new EventHandler<Ellalin.Metrology.Can.DS401.AnalogInput16ChangedEventArgs>(OnForwardVoltageChanged);
     }
     /// <summary>
     /// This is shared by all instances of the form. It is used only to load the window icon.
@@ -989,8 +989,8 @@ namespace BridgeTest.Device
       // below is evaluated.
       if (this.ellalinCanBridge == null || ! this.ellalinCanBridge.IsConnected)
       {
-        foreach (Control key in this.Controls)
-          key.Enabled = false;
+        foreach (Control control in this.Controls)
+          control.Enabled = false;
         return;
       }
 
@@ -1459,7 +1459,7 @@ namespace BridgeTest.Device
       this.BeginInvoke(forwardVoltageChangedHandler, new object[] { sender, e });
     }
 
-    void OnForwaredVoltageChanged(object sender, Ellalin.Metrology.Can.DS401.AnalogInput16ChangedEventArgs e)
+    void OnForwardVoltageChanged(object sender, Ellalin.Metrology.Can.DS401.AnalogInput16ChangedEventArgs e)
     {
       UpdateForwardVoltage(e.Input);
     }
