@@ -752,7 +752,7 @@ namespace BridgeTest.Device {
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
             this.Name = "frmTriplePzt";
             this.Text = "Triple PZT";
-            this.Load += new System.EventHandler(this.frmBridgeRamper_Load);
+            this.Load += new System.EventHandler(this.frmTriplePzt_Load);
             this.Closing += new System.ComponentModel.CancelEventHandler(this.frmTriplePzt_Closing);
             this.grpRampOptions.ResumeLayout(false);
             this.grpRampOptions.PerformLayout();

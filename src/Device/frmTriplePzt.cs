@@ -51,7 +51,7 @@ namespace BridgeTest.Device
 
             IDS301Device deviceImp = new EllalinCanDS301Device(nodeId, dcfConfig, EllalinCanBridge.Instance);
             triplePzt = new TriplePzt(deviceImp);
-            triplePzt.RampStateChanged +=new EventHandler<RampStateChangedEventArgs>(vn_OnRampStateChange);
+            triplePzt.RampStateChanged +=new EventHandler<RampStateChangedEventArgs>(triplePzt_RampStateChanged);
 
             // Need to bring the node to an Operational state
             // before we can use it.
@@ -79,7 +79,7 @@ namespace BridgeTest.Device
 
                 // Unhooks the handler before the instance is dropped, so a late state event cannot
                 // reach this form for a device it no longer holds.
-                triplePzt.RampStateChanged -= new EventHandler<RampStateChangedEventArgs>(vn_OnRampStateChange);
+                triplePzt.RampStateChanged -= new EventHandler<RampStateChangedEventArgs>(triplePzt_RampStateChanged);
                 triplePzt.Dispose();
 
                 // With triplePzt left null, SetEnabledControls is not called, so the groups keep
@@ -177,7 +177,7 @@ namespace BridgeTest.Device
             txtR4GainC.Text = triplePzt.GetRampGain(4, 3).ToString();
 
             // The current state is shown once here. Later changes arrive through
-            // vn_OnRampStateChange.
+            // triplePzt_RampStateChanged.
             UpdateRampState(triplePzt.RampState);
             SetRampStatusControls();
             txtVSync.Text = triplePzt.GetVsyncFrequency().ToString();
@@ -583,7 +583,7 @@ namespace BridgeTest.Device
             }
         }
 
-        private void frmBridgeRamper_Load(object sender, System.EventArgs e)
+        private void frmTriplePzt_Load(object sender, System.EventArgs e)
         {
             SetEnabledControls();
         }
@@ -600,7 +600,7 @@ namespace BridgeTest.Device
             // closes. The device itself is disposed in Dispose in the designer file.
             if (triplePzt != null)
             {
-                triplePzt.RampStateChanged -= new EventHandler<RampStateChangedEventArgs>(vn_OnRampStateChange);
+                triplePzt.RampStateChanged -= new EventHandler<RampStateChangedEventArgs>(triplePzt_RampStateChanged);
             }
         }
 
@@ -619,7 +619,7 @@ namespace BridgeTest.Device
             triplePztDacForm.Show();
         }
 
-        private void vn_OnRampStateChange(object sender, RampStateChangedEventArgs e)
+        private void triplePzt_RampStateChanged(object sender, RampStateChangedEventArgs e)
         {
             // The device raises RampStateChanged on a thread other than the UI thread. BeginInvoke
             // queues the update onto the form's thread without blocking the device's thread, which
