@@ -92,7 +92,7 @@ namespace BridgeTest.Device
             frmDualTurretPower1.ZoomTurret = zoomTurret;
             // Handlers are attached before Initialize, so any event that Initialize raises already
             // reaches the form.
-            objectiveTurret.StateChanged += dualTurret_OnObjectiveTurretStateChange;
+            objectiveTurret.StateChanged += dualTurret_ObjectiveTurretStateChanged;
             objectiveTurret.PositionChanged
                 += dualTurret_ObjectiveTurretPositionChanged;
             zoomTurret.StateChanged += dualTurret_ZoomTurretStateChanged;
@@ -322,7 +322,7 @@ namespace BridgeTest.Device
         {
             if (objectiveTurret != null)
             {
-                objectiveTurret.StateChanged -= dualTurret_OnObjectiveTurretStateChange;
+                objectiveTurret.StateChanged -= dualTurret_ObjectiveTurretStateChanged;
                 objectiveTurret.PositionChanged
                     -= dualTurret_ObjectiveTurretPositionChanged;
             }
@@ -341,7 +341,7 @@ namespace BridgeTest.Device
         /// Each turret event has a pair of methods: the dualTurret_ method runs on the raising
         /// thread, and the On method runs on the UI thread.
         /// </summary>
-        void dualTurret_OnObjectiveTurretStateChange(object sender, ObjectiveTurretStateChangedEventArgs e)
+        void dualTurret_ObjectiveTurretStateChanged(object sender, ObjectiveTurretStateChangedEventArgs e)
         {
             // Turret events may be raised off the UI thread. BeginInvoke queues the update on the
             // form's thread without blocking the sender. It throws if the window handle is gone,
