@@ -1136,7 +1136,7 @@ namespace BridgeTest.Device
         // This gives ten tick marks across the range. For example, a maximum of 100000 gives a
         // tick every 10000. Maximum is assigned before Minimum and Value so that the device value
         // fits the new range.
-        this.pwmSlider.TickFrequency = (int)(((double)this.pwmSlider.Maximum) / 10);
+        this.pwmSlider.TickFrequency = (int)(this.pwmSlider.Maximum / 10);
         this.pwmSlider.Minimum = Convert.ToInt32(llc.MinPwmFrequency);
         uint freq = llc.GetPwmFrequency();
         this.pwmSlider.Value = freq;
@@ -1154,7 +1154,7 @@ namespace BridgeTest.Device
           // The slider takes whole steps, so the device maximum is floored. For example, 359.7
           // becomes 359. TickFrequency then gives about ten ticks: 359 / 10 = 35.
           this.pulseWidthSlider.Maximum = Convert.ToInt32(Math.Floor(llc.MaxPulseWidth));
-          this.pulseWidthSlider.TickFrequency = (int)(((double)this.pulseWidthSlider.Maximum) / 10);
+          this.pulseWidthSlider.TickFrequency = (int)(this.pulseWidthSlider.Maximum / 10);
           float width = llc.GetPulseWidth();
           this.pulseWidthSlider.Value = width;
           userChange = true;
