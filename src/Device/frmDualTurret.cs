@@ -182,8 +182,7 @@ namespace BridgeTest.Device
         {
             if (objectiveTurret != null)
             {
-                ObjectiveTurretState objTurretState = objectiveTurret.ObjectiveTurretDeviceState;
-                UpdateObjectiveTurretState(objTurretState);
+                UpdateObjectiveTurretState(objectiveTurret.ObjectiveTurretDeviceState);
 
                 int actualPosition = objectiveTurret.GetActualPosition();
                 UpdateObjectiveTurretActualPosition(actualPosition);
@@ -195,8 +194,7 @@ namespace BridgeTest.Device
             }
             if (zoomTurret != null)
             {
-                ZoomTurretState zoomTurretState = zoomTurret.ZoomTurretDeviceState;
-                UpdateZoomTurretState(zoomTurretState);
+                UpdateZoomTurretState(zoomTurret.ZoomTurretDeviceState);
 
                 int actualPosition = zoomTurret.GetActualPosition();
                 UpdateZoomTurretActualPosition(actualPosition);

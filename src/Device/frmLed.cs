@@ -979,8 +979,7 @@ namespace BridgeTest.Device
       // Node 0 is not queried, so the state box keeps its previous text.
       if(nodeId != 0)
       {
-        NodeState state = ellalinCanBridge.GetNodeState(nodeId);
-        this.txtNmtState.Text = state.ToString();
+        this.txtNmtState.Text = ellalinCanBridge.GetNodeState(nodeId).ToString();
       }
     }
     private void SetEnabledControls()
@@ -1138,10 +1137,8 @@ namespace BridgeTest.Device
         // fits the new range.
         this.pwmSlider.TickFrequency = (int)(this.pwmSlider.Maximum / 10);
         this.pwmSlider.Minimum = Convert.ToInt32(llc.MinPwmFrequency);
-        uint freq = llc.GetPwmFrequency();
-        this.pwmSlider.Value = freq;
-        uint phase = llc.GetPwmPhase();
-        this.phaseSlider.Value = phase;
+        this.pwmSlider.Value = llc.GetPwmFrequency();
+        this.phaseSlider.Value = llc.GetPwmPhase();
         userChange = true;
         if (llc.CommunicationProfile.Identity.ProductCode == 645010701u)
         {
@@ -1155,8 +1152,7 @@ namespace BridgeTest.Device
           // becomes 359. TickFrequency then gives about ten ticks: 359 / 10 = 35.
           this.pulseWidthSlider.Maximum = Convert.ToInt32(Math.Floor(llc.MaxPulseWidth));
           this.pulseWidthSlider.TickFrequency = (int)(this.pulseWidthSlider.Maximum / 10);
-          float width = llc.GetPulseWidth();
-          this.pulseWidthSlider.Value = width;
+          this.pulseWidthSlider.Value = llc.GetPulseWidth();
           userChange = true;
           // Both frequencies are rounded to three decimals through text before display. For
           // example, 59.94006 shows as 59.94.
@@ -1186,8 +1182,7 @@ namespace BridgeTest.Device
 
         this.chkPhaseLock.Checked = this.llc.IsPwmPhaseLocked ? true : false;
 
-        LedModeOfOperation mode = this.llc.ModeOfOperation;
-        if(mode == LedModeOfOperation.Pwm)
+        if(this.llc.ModeOfOperation == LedModeOfOperation.Pwm)
           this.rdoModePwm.Checked = true;
         else
           this.rdoModeConstCurrent.Checked = true;
