@@ -606,7 +606,7 @@ namespace BridgeTest.Device
 
         /// <summary>
         /// Does the same thing as btnDacs_Click. It is not wired to any control in the designer
-        /// file shown.
+        /// file.
         /// </summary>
         private void mnuDac_Click(object sender, System.EventArgs e)
         {
