@@ -895,7 +895,7 @@ namespace BridgeTest.Device
       this.ellalinCanBridge = bridge;
       averageCurrentChangedHandler = new EventHandler<Ellalin.Metrology.Can.DS401.AnalogInput16ChangedEventArgs>(OnAverageCurrentChanged);
       peakCurrentChangedHandler = new EventHandler<Ellalin.Metrology.Can.DS401.AnalogInput16ChangedEventArgs>(OnPeakCurrentChanged);
-      forwardVoltageChangedHandler = new EventHandler<Ellalin.Metrology.Can.DS401.AnalogInput16ChangedEventArgs>(OnForwaredVoltageChanged);
+      forwardVoltageChangedHandler = new EventHandler<Ellalin.Metrology.Can.DS401.AnalogInput16ChangedEventArgs>(OnForwardVoltageChanged);
     }
     /// <summary>
     /// This is shared by all instances of the form. It is used only to load the window icon.
@@ -979,8 +979,7 @@ namespace BridgeTest.Device
       // Node 0 is not queried, so the state box keeps its previous text.
       if(nodeId != 0)
       {
-        NodeState state = ellalinCanBridge.GetNodeState(nodeId);
-        this.txtNmtState.Text = state.ToString();
+        this.txtNmtState.Text = ellalinCanBridge.GetNodeState(nodeId).ToString();
       }
     }
     private void SetEnabledControls()
@@ -989,8 +988,8 @@ namespace BridgeTest.Device
       // below is evaluated.
       if (this.ellalinCanBridge == null || ! this.ellalinCanBridge.IsConnected)
       {
-        foreach (Control key in this.Controls)
-          key.Enabled = false;
+        foreach (Control control in this.Controls)
+          control.Enabled = false;
         return;
       }
 
@@ -1136,12 +1135,10 @@ namespace BridgeTest.Device
         // This gives ten tick marks across the range. For example, a maximum of 100000 gives a
         // tick every 10000. Maximum is assigned before Minimum and Value so that the device value
         // fits the new range.
-        this.pwmSlider.TickFrequency = (int)(((double)this.pwmSlider.Maximum) / 10);
+        this.pwmSlider.TickFrequency = (int)(this.pwmSlider.Maximum / 10);
         this.pwmSlider.Minimum = Convert.ToInt32(llc.MinPwmFrequency);
-        uint freq = llc.GetPwmFrequency();
-        this.pwmSlider.Value = freq;
-        uint phase = llc.GetPwmPhase();
-        this.phaseSlider.Value = phase;
+        this.pwmSlider.Value = llc.GetPwmFrequency();
+        this.phaseSlider.Value = llc.GetPwmPhase();
         userChange = true;
         if (llc.CommunicationProfile.Identity.ProductCode == 645010701u)
         {
@@ -1154,9 +1151,8 @@ namespace BridgeTest.Device
           // The slider takes whole steps, so the device maximum is floored. For example, 359.7
           // becomes 359. TickFrequency then gives about ten ticks: 359 / 10 = 35.
           this.pulseWidthSlider.Maximum = Convert.ToInt32(Math.Floor(llc.MaxPulseWidth));
-          this.pulseWidthSlider.TickFrequency = (int)(((double)this.pulseWidthSlider.Maximum) / 10);
-          float width = llc.GetPulseWidth();
-          this.pulseWidthSlider.Value = width;
+          this.pulseWidthSlider.TickFrequency = (int)(this.pulseWidthSlider.Maximum / 10);
+          this.pulseWidthSlider.Value = llc.GetPulseWidth();
           userChange = true;
           // Both frequencies are rounded to three decimals through text before display. For
           // example, 59.94006 shows as 59.94.
@@ -1186,8 +1182,7 @@ namespace BridgeTest.Device
 
         this.chkPhaseLock.Checked = this.llc.IsPwmPhaseLocked ? true : false;
 
-        LedModeOfOperation mode = this.llc.ModeOfOperation;
-        if(mode == LedModeOfOperation.Pwm)
+        if(this.llc.ModeOfOperation == LedModeOfOperation.Pwm)
           this.rdoModePwm.Checked = true;
         else
           this.rdoModeConstCurrent.Checked = true;
@@ -1459,7 +1454,7 @@ namespace BridgeTest.Device
       this.BeginInvoke(forwardVoltageChangedHandler, new object[] { sender, e });
     }
 
-    void OnForwaredVoltageChanged(object sender, Ellalin.Metrology.Can.DS401.AnalogInput16ChangedEventArgs e)
+    void OnForwardVoltageChanged(object sender, Ellalin.Metrology.Can.DS401.AnalogInput16ChangedEventArgs e)
     {
       UpdateForwardVoltage(e.Input);
     }
