@@ -111,7 +111,7 @@ namespace BridgeTest.Device
         
         private void nodeCreator_CreateNode(object sender, System.EventArgs e)
         {
-            byte id = (byte)(nodeBuilder.NodeId);
+            byte id = nodeBuilder.NodeId;
             DcfReader reader = new DcfReader(nodeBuilder.DcfFileName);
             DeviceConfiguration config = reader.Read();
             IDS301Device ds301Device = new EllalinCanDS301Device(id, config, EllalinCanBridge.Instance);

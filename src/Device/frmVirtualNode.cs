@@ -108,7 +108,7 @@ namespace BridgeTest.Device
         {
             // The switch only handles ramps 1 to 4. Any other value leaves the radio buttons as
             // they were.
-            uint rampNumber = (uint)ramper.GetSelectedRamp();
+            uint rampNumber = ramper.GetSelectedRamp();
             switch (rampNumber)
             {
                 case 1:
