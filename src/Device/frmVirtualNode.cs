@@ -622,8 +622,7 @@ namespace BridgeTest.Device
         private void WriteLimitValue(UInt16 limit, byte subIndex)
         {
             Sdo sdo = new Sdo( 127, 0x2100, subIndex, 2 );
-            Byte[] data = BitConverter.GetBytes( limit );
-            sdo.Data = data;
+            sdo.Data = BitConverter.GetBytes( limit );
             ellalinCanBridge.SdoWrite( sdo);
         }
 
