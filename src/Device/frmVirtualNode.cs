@@ -393,19 +393,19 @@ namespace BridgeTest.Device
         {
             // This timer only starts after the file has been read, so the logged time covers the
             // transfer to the node and leaves out file parsing.
-            var totalTimer = new HighResolutionTimer();
+            var downloadTimer = new HighResolutionTimer();
             if (ofdDownloadRamp.ShowDialog() == DialogResult.OK)
             {
-                var hkTimer = new HighResolutionTimer();
-                hkTimer.Start();
+                var fileTimer = new HighResolutionTimer();
+                fileTimer.Start();
                 var rampInfo = ReadRampFile(ofdDownloadRamp.FileName);
                 if (rampInfo == null)
                 {
                     return;
                 }
-                string msg = string.Format("Read ramp from file in {0}ms", hkTimer.ElapsedMilliseconds);
+                string msg = string.Format("Read ramp from file in {0}ms", fileTimer.ElapsedMilliseconds);
                 Console.WriteLine(msg);
-                totalTimer.Start();
+                downloadTimer.Start();
 
                 // The cursor goes back to the arrow in the finally block, so a failed transfer
                 // does not leave the wait cursor showing.
@@ -419,7 +419,7 @@ namespace BridgeTest.Device
                     Cursor.Current = Cursors.Arrow;
                 }
 
-                msg = string.Format("Downloaded ramp in {0:f2} ms\r\n", totalTimer.ElapsedMilliseconds);
+                msg = string.Format("Downloaded ramp in {0:f2} ms\r\n", downloadTimer.ElapsedMilliseconds);
                 parentForm.logStatus(msg);
 
                 // Refresh size and validity after the download, since writing a buffer changes
