@@ -29,10 +29,10 @@ namespace BridgeTest.Device
 
         private void nodeCreator_CreateNode(object sender, EventArgs e)
         {
-            byte node = nodeBuilder.NodeId;
+            byte nodeId = nodeBuilder.NodeId;
             DcfReader reader = new DcfReader(nodeBuilder.DcfFileName);
             Ellalin.Metrology.Can.Configuration.DeviceConfiguration deviceConfig = reader.Read();
-            Ellalin.Metrology.Can.DS301.IDS301Device device = new EllalinCanDS301Device(node, deviceConfig, EllalinCanBridge.Instance);
+            Ellalin.Metrology.Can.DS301.IDS301Device device = new EllalinCanDS301Device(nodeId, deviceConfig, EllalinCanBridge.Instance);
             this.transceiver = new RFIdTransceiver(device);
             this.transceiver.Initialize();
             // Subscribing after Initialize means changes made during initialization raise no
