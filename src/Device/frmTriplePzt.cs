@@ -299,9 +299,9 @@ namespace BridgeTest.Device
                     MessageBox.Show(msg, "Ramp Download Error");
                     return;
                 }
-                catch (EllalinCanOpenException zex)
+                catch (EllalinCanOpenException ex)
                 {
-                    msg = String.Format("Message: {0}\r\nApiReturnValue: {1}", zex.Message, zex.ReturnValue.ToString());
+                    msg = String.Format("Message: {0}\r\nApiReturnValue: {1}", ex.Message, ex.ReturnValue.ToString());
                     parentForm.logStatus("Ellalin API Error: ");
                     parentForm.logStatus(msg);
                     parentForm.logStatus("\r\n");
@@ -353,9 +353,9 @@ namespace BridgeTest.Device
                     MessageBox.Show(msg, "Ramp Upload Error");
                     return;
                 }
-                catch (EllalinCanOpenException zex)
+                catch (EllalinCanOpenException ex)
                 {
-                    string msg = String.Format("Message: {0}\r\nApiReturnValue: {1}", zex.Message, zex.ReturnValue.ToString());
+                    string msg = String.Format("Message: {0}\r\nApiReturnValue: {1}", ex.Message, ex.ReturnValue.ToString());
                     parentForm.logStatus("Ellalin API Error: ");
                     parentForm.logStatus(msg);
                     parentForm.logStatus("\r\n");
